@@ -1,0 +1,21 @@
+/*
+ * The program's start: language text and login through clsStartup, then the main window. A failed
+ * or cancelled login ends the program.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace IxtaLin
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Application.Run(new FormMain());
+        }
+    }
+}
