@@ -15,7 +15,7 @@ namespace IxtaLin
         public FormMain()
         {
             InitializeComponent();
-            this.Text = "IxtaLin";
+            this.Text = C_Config.appName;
         }
 
         private void InitializeComponent()

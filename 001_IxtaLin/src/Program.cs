@@ -15,6 +15,9 @@ namespace IxtaLin
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
+            if (!clsStartup.Initialize())
+                return;
+
             Application.Run(new FormMain());
         }
     }
