@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using RALMENEX.Utility;
+using RALMENEX.Utility.Files;
+using Xunit;
+
+namespace IxtaLin.Tests
+{
+    public class RunDataFileTests
+    {
+        static string Temp(string ext) { return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "." + ext); }
+
+        [Fact]
+        public void RawFileReadsBackWithHeaderRewrittenAfterFrames()
+        {
+            string name = Temp("raw");
+            RawFile raw = new RawFile(name) { FrameRate = 4, PixelsPerFrame = 4, TotalTime = 1, CapillaryLocations = new ushort[] { 2, 4 } };
+            raw.WriteHeader(FileMode.OpenOrCreate);
+            raw.WriteFrame(new ushort[] { 1, 10, 2, 20 });
+            raw.WriteFrame(new ushort[] { 3, 11, 4, 21 });
+            raw.TotalTime = 12;
+            raw.WriteHeader(FileMode.OpenOrCreate);
+
+            clsRALMENEXRawFile read = new clsRALMENEXRawFile(name);
+            Assert.Equal(new ushort[,] { { 10, 11 }, { 20, 21 } }, read.RawInfo.ECData);
+            Assert.Equal(4, read.RawInfo.FrameRate);
+            Assert.Equal(12, read.TotalTime);
+        }
+
+        [Fact]
+        public void Data2DFileReadsBackFrameByColumn()
+        {
+            string name = Temp("raw2D");
+            Data2DFile file = new Data2DFile(name) { Width = 2, Height = 3 };
+            file.WriteHeader(FileMode.Create);
+            file.WriteFrame(new ushort[6]);
+            file.WriteFrame(new ushort[] { 1, 2, 3, 4, 5, 6 });
+
+            Data2D read = new Data2D(name);
+            Assert.True(read.ReadHeader());
+            Assert.Equal(2, read.FrameCount);
+            ushort[][] frame = null;
+            read.Get2D(1, ref frame);
+            Assert.Equal(new ushort[] { 4, 5, 6 }, frame[1]);
+            Assert.Equal(3, read.Height);
+        }
+
+        [Fact]
+        public void MergeReportsMissingInput()
+        {
+            Assert.False(clsRawFileMerge.Instance.mergeRawFiles(new[] { Temp("raw"), Temp("raw") }, Temp("raw")));
+            Assert.Contains("Could not find file", clsRawFileMerge.Instance.ErrorMsg);
+        }
+    }
+}
