@@ -57,6 +57,8 @@ namespace Multicolor
                     xml.Append("<" + name + ">" + val + "</" + name + ">");
                 }
             }
+            if (lastSection.Length != 0)
+                xml.Append("</" + lastSection + ">");
             xml.Append("</Method>");
 
             sr.Close();
