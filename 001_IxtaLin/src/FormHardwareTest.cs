@@ -11,7 +11,6 @@ using System;
 using System.Windows.Forms;
 using static IxtaLin.clsFemtoApp;
 using ClassLib_Utilities;
-using ClassLib_Multicolor;
 using ClassLib_HW;
 
 namespace IxtaLin

@@ -1,5 +1,5 @@
 /*
- * The main window: a menu bar whose items open the program's screens.
+ * The main window: a menu bar whose items open the program's screens (Tools: the hardware test).
  */
 using System;
 using System.Windows.Forms;
@@ -11,6 +11,8 @@ namespace IxtaLin
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
+        private ToolStripMenuItem toolsToolStripMenuItem;
+        private ToolStripMenuItem hardwareTestToolStripMenuItem;
 
         public FormMain()
         {
@@ -23,12 +25,14 @@ namespace IxtaLin
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new ToolStripMenuItem();
+            this.hardwareTestToolStripMenuItem = new ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.fileToolStripMenuItem });
+            this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.fileToolStripMenuItem, this.toolsToolStripMenuItem });
             this.menuStrip1.Name = "menuStrip1";
             // 
             // fileToolStripMenuItem
@@ -42,6 +46,18 @@ namespace IxtaLin
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Text = "E&xit";
             this.exitToolStripMenuItem.Click += new EventHandler(this.exitToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.hardwareTestToolStripMenuItem });
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "&Tools";
+            // 
+            // hardwareTestToolStripMenuItem
+            // 
+            this.hardwareTestToolStripMenuItem.Name = "hardwareTestToolStripMenuItem";
+            this.hardwareTestToolStripMenuItem.Text = "&Hardware Test";
+            this.hardwareTestToolStripMenuItem.Click += new EventHandler(this.hardwareTestToolStripMenuItem_Click);
             // 
             // FormMain
             // 
@@ -58,6 +74,12 @@ namespace IxtaLin
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void hardwareTestToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FormHardwareTest form = new FormHardwareTest())
+                form.ShowDialog(this);
         }
     }
 }

@@ -1,9 +1,12 @@
 /*
- * The program's start: language text and login through clsStartup, then the main window. A failed
- * or cancelled login ends the program.
+ * The program's start: language text and login through clsStartup, the instrument's devices, then
+ * the main window. A failed or cancelled login ends the program.
  */
 using System;
 using System.Windows.Forms;
+
+// The tests drive the program's internal classes (clsOpUtils, clsPressureThread, clsCameraConnect).
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("IxtaLin.Tests")]
 
 namespace IxtaLin
 {
@@ -18,6 +21,7 @@ namespace IxtaLin
             if (!clsStartup.Initialize())
                 return;
 
+            AppInfo.CreateDevices();
             Application.Run(new FormMain());
         }
     }

@@ -45,7 +45,7 @@ namespace IxtaLin
 
         public static void ZeroOffsets()
         {
-            double p, lp;
+            double p, lp = 0;
             
             double poff = 0;
 
@@ -57,7 +57,7 @@ namespace IxtaLin
                     Thread.Sleep(80);
                     poff += AppInfo.PressTrans.Raw_PSI;
 
-                    AppInfo.PressTrans.ReadLowPress(out lp);
+                    AppInfo.PressTrans.ReadLowPress(ref lp);
                     Thread.Sleep(80);
 
                 }

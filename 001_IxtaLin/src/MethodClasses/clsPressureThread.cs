@@ -11,7 +11,7 @@ using System.Linq;
 using System.Threading;
 using AppInfo = ClassLib_Utilities.clsAppInfo;
 
-using C_Config = IxtaLin.Properties.Settings;
+using C_Config = IxtaLin.C_Config;
 
 namespace IxtaLin.MethodClasses
 {
