@@ -924,7 +924,7 @@ namespace IxtaLin
                                 // previous pass's output as input.
                                 for (int n = 0; n < C_Config.fvIterations; n++)
                                 {
-                                    clsMultiPtConv.Filter(array, ref filteredArray);
+                                    clsMultiPtConv.Filter(array, out filteredArray);
                                     array = filteredArray.ToArray();
                                 }
                                 break;
@@ -967,7 +967,7 @@ namespace IxtaLin
                     filteredArray = array.ToArray();
                     int numPts = 1 + filteredArray.Length / 20;
                     int numpts2 = 1 + filteredArray.Length / 50;
-                    Baseline.CalcBaseline(filteredArray, ref array, numPts, numpts2, true);
+                    Baseline.CalcBaseline(filteredArray, out array, numPts, numpts2, true);
                 }
                 filtArray[i] = array.ToArray();
             }

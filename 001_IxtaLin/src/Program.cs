@@ -5,6 +5,8 @@
 using System;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("IxtaLin.Tests")]
+
 namespace IxtaLin
 {
     static class Program

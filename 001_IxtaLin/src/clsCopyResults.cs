@@ -77,7 +77,7 @@ namespace IxtaLin
                         }
                         // Sub directories
                         if (Directory.Exists(Element))
-                            copyDirectory(Element, Dst + Path.GetFileName(Element));
+                            { if (!copyDirectory(Element, Dst + Path.GetFileName(Element))) throw new IOException(errorMsg); }
                         // Files in directory
                         else
                             File.Copy(Element, Dst + Path.GetFileName(Element), true);

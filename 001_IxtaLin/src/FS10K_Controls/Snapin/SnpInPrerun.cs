@@ -234,7 +234,7 @@ namespace IxtaLin.FS10K_Controls.Snapin
                 gr.XAxes[i].Mode = AxisMode.Fixed;
                 gr.XAxes[i].AutoSpacing = false;
                 gr.XAxes[i].MajorDivisions.GridColor = Color.Red;
-                gr.XAxes[i].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.User, "mm'm':ss's'");
+                gr.XAxes[i].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.DateTime, "mm'm':ss's'");
                 gr.XAxes[i].MajorDivisions.Interval = 20;   // default to 20 seconds per division
                 gr.XAxes[i].MajorDivisions.GridLineStyle = LineStyle.Dot;
                 gr.XAxes[i].MajorDivisions.GridVisible = true;
