@@ -5,7 +5,7 @@
 using System;
 using System.Windows.Forms;
 
-// The tests drive the program's internal classes (clsOpUtils, clsPressureThread, clsCameraConnect).
+// The tests drive the program's internal classes (clsOpUtils, clsPressureThread, clsCameraConnect, clsCopyResults).
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("IxtaLin.Tests")]
 
 namespace IxtaLin
