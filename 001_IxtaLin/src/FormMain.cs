@@ -1,5 +1,6 @@
 /*
- * The main window: a menu bar whose items open the program's screens (Tools: the hardware test).
+ * The main window: a menu bar whose items open the program's screens (File: Reprocess...; Tools: the
+ * hardware test).
  */
 using System;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ namespace IxtaLin
     {
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
+        private ToolStripMenuItem reprocessToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem toolsToolStripMenuItem;
         private ToolStripMenuItem hardwareTestToolStripMenuItem;
@@ -24,6 +26,7 @@ namespace IxtaLin
         {
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
+            this.reprocessToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.toolsToolStripMenuItem = new ToolStripMenuItem();
             this.hardwareTestToolStripMenuItem = new ToolStripMenuItem();
@@ -37,9 +40,15 @@ namespace IxtaLin
             // 
             // fileToolStripMenuItem
             // 
-            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.exitToolStripMenuItem });
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.reprocessToolStripMenuItem, this.exitToolStripMenuItem });
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "&File";
+            // 
+            // reprocessToolStripMenuItem
+            // 
+            this.reprocessToolStripMenuItem.Name = "reprocessToolStripMenuItem";
+            this.reprocessToolStripMenuItem.Text = "&Reprocess...";
+            this.reprocessToolStripMenuItem.Click += new EventHandler(this.reprocessToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -69,6 +78,11 @@ namespace IxtaLin
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        private void reprocessToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Multicolor.frmReprocess().Show(this);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

@@ -89,6 +89,7 @@ namespace Multicolor
                     cls_FSA.write(outFileName);
                 }
             }
+            ret = true;
 
             return ret;
         }
