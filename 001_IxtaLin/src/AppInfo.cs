@@ -50,12 +50,25 @@ namespace IxtaLin
             get { return SepMethodPath + "Conditioning.mthd"; }
         }
 
+        /// <summary>
+        /// The optical alignment file (clsOpticalAlignData).
+        /// </summary>
+        public static string FS_Alignment
+        {
+            get { return AppDir + "Alignment.ini"; }
+        }
+
         public static string LotNumRulesPath
         {
             get { return AppDir + "LotNumRules.ini"; }
         }
 
         public static bool UseLanguageText { get; set; }
+
+        /// <summary>
+        /// Set when queued methods may only be viewed, not edited.
+        /// </summary>
+        public static bool ViewMethodOnly { get; set; }
 
         public static int CapCount
         {
@@ -101,9 +114,10 @@ namespace IxtaLin
         }
 
         /// <summary>
-        /// The ports of the syringe pump's valve, by number.
+        /// The ports of the syringe pump's valve, by number; the solution ports are those a pumping
+        /// task's Solution names (SyringePosition: 2 the buffer, 3 and 4 the gels).
         /// </summary>
-        public enum KloehnValvePositions { Waste = VALVE_POS.WASTE, Reservoir = VALVE_POS.RES, Gel1, PortF }
+        public enum KloehnValvePositions { Waste = VALVE_POS.WASTE, Reservoir = VALVE_POS.RES, Buffer, Gel1, Gel2, PortF }
 
         public static HVSupply HvSupply { get; private set; }
         public static HVBoard BoardHV { get; private set; }

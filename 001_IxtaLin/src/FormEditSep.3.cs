@@ -333,7 +333,7 @@ namespace IxtaLin
             // file name exists.
             if( fileName!= null && fileName.Length>0 )
                 method.Name = Path.GetFileName(fileName);
-			method.MethodType = MethodClasses.methodTypes.SEPARATION;
+			method.MethodType = methodTypes.SEPARATION;
 
 			method.gelPrime = checkGelPrime.Checked;
 			method.conditioning = checkCondition.Checked;

@@ -3,24 +3,6 @@ namespace IxtaLin
     public partial class FormEditSep: System.Windows.Forms.Form
     {
         /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-
-        public System.Windows.Forms.CheckBox checkUsePulse;
-        public System.Windows.Forms.NumericUpDown numPulseFieldStart;
-        public System.Windows.Forms.Label labMin3;
-        public System.Windows.Forms.Label labPulseFieldStart;
-        private System.Windows.Forms.OpenFileDialog openFileDialog1;
-        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
-        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
-        private System.Windows.Forms.ComboBox comboSepBufferRow;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuDelete;
-        private System.Windows.Forms.ComboBox comboGel;
-        private System.Windows.Forms.Label label22;
-
-        /// <summary>
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>

@@ -11,7 +11,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using Measure_Test;
 using ClassLib_Utilities;
 using IxtaLin.MethodClasses;
 

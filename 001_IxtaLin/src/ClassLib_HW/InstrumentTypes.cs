@@ -3,6 +3,9 @@
  * stage, LEDs), the pump's named valve ports, the high-voltage pulse shapes and the stage status
  * text. The pump's busy state goes by several names in the callers; they are one value.
  */
+// The method classes and the run control name the method kinds without their namespace.
+global using methodTypes = ClassLib_HW.methodTypes;
+
 namespace ClassLib_HW
 {
     public enum methodTypes { NONE, SEPARATION, CONDITION, UTILITY, ADVANCED }

@@ -13,7 +13,6 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
-using SeltefenHW;
 
 using RALMENEX.Utility.Files;
 

@@ -6,9 +6,7 @@
  * tray row and sample records chosen for the run. The other edits the run notes. The colour
  * methods set the toolbar background and choose text colours and button images to match.
  */
-using RALMENEX.Utility.Methods;
 using IxtaLin.Properties;
-using ClassLib_AutoDataProcessing;
 using ClassLib_Utilities;
 using System;
 using System.ComponentModel;

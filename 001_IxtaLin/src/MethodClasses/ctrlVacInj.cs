@@ -15,7 +15,6 @@ using IxtaLin.FS10K_Controls.Snapin;
 using IxtaLin;
 using System.Linq;
 using ClassLib_Utilities;
-using ExtensionMethods;
 using ClassLib_HW;
 using NationalInstruments;
 
