@@ -4,6 +4,7 @@
  */
 using System;
 using System.Windows.Forms;
+using IxtaLin.MethodClasses;
 
 namespace IxtaLin
 {
@@ -15,6 +16,13 @@ namespace IxtaLin
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem toolsToolStripMenuItem;
         private ToolStripMenuItem hardwareTestToolStripMenuItem;
+        private ToolStripMenuItem methodToolStripMenuItem;
+        private ToolStripMenuItem separationMethodToolStripMenuItem;
+        private ToolStripMenuItem addToQueueToolStripMenuItem;
+        /// <summary>
+        /// The run queue: one ctrlMethod panel per queued method, in run order.
+        /// </summary>
+        private FlowLayoutPanel panelQueue;
 
         public FormMain()
         {
@@ -30,6 +38,10 @@ namespace IxtaLin
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.toolsToolStripMenuItem = new ToolStripMenuItem();
             this.hardwareTestToolStripMenuItem = new ToolStripMenuItem();
+            this.methodToolStripMenuItem = new ToolStripMenuItem();
+            this.separationMethodToolStripMenuItem = new ToolStripMenuItem();
+            this.addToQueueToolStripMenuItem = new ToolStripMenuItem();
+            this.panelQueue = new FlowLayoutPanel();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -68,9 +80,37 @@ namespace IxtaLin
             this.hardwareTestToolStripMenuItem.Text = "&Hardware Test";
             this.hardwareTestToolStripMenuItem.Click += new EventHandler(this.hardwareTestToolStripMenuItem_Click);
             // 
+            // methodToolStripMenuItem
+            // 
+            this.menuStrip1.Items.Insert(1, this.methodToolStripMenuItem);
+            this.methodToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.separationMethodToolStripMenuItem, this.addToQueueToolStripMenuItem });
+            this.methodToolStripMenuItem.Name = "methodToolStripMenuItem";
+            this.methodToolStripMenuItem.Text = "&Method";
+            // 
+            // separationMethodToolStripMenuItem
+            // 
+            this.separationMethodToolStripMenuItem.Name = "separationMethodToolStripMenuItem";
+            this.separationMethodToolStripMenuItem.Text = "&Separation method...";
+            this.separationMethodToolStripMenuItem.Click += new EventHandler(this.separationMethodToolStripMenuItem_Click);
+            // 
+            // addToQueueToolStripMenuItem
+            // 
+            this.addToQueueToolStripMenuItem.Name = "addToQueueToolStripMenuItem";
+            this.addToQueueToolStripMenuItem.Text = "&Add to queue...";
+            this.addToQueueToolStripMenuItem.Click += new EventHandler(this.addToQueueToolStripMenuItem_Click);
+            // 
+            // panelQueue
+            // 
+            this.panelQueue.AutoScroll = true;
+            this.panelQueue.Dock = DockStyle.Fill;
+            this.panelQueue.FlowDirection = FlowDirection.TopDown;
+            this.panelQueue.Name = "panelQueue";
+            this.panelQueue.WrapContents = false;
+            // 
             // FormMain
             // 
             this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.Controls.Add(this.panelQueue);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "FormMain";
@@ -94,6 +134,41 @@ namespace IxtaLin
         {
             using (FormHardwareTest form = new FormHardwareTest())
                 form.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// The editor starts on the last separation method used; it loads, saves and saves as.
+        /// </summary>
+        private void separationMethodToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormEditSep form = new FormEditSep(System.IO.Path.Combine(AppInfo.SepMethodPath, C_Config.lastSepMethod));
+            form.ShowDialog(this);
+            if (!form.IsDisposed)
+                form.Dispose();
+        }
+
+        private void addToQueueToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.InitialDirectory = AppInfo.SepMethodPath;
+                dlg.Filter = "Separation Method File |*" + FormEditSep.MethodExtSep;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                clsMethodSep method = new clsMethodSep();
+                if (!method.Read(dlg.FileName))
+                {
+                    MessageBox.Show(this, "The method could not be read: " + dlg.FileName, "Add to queue");
+                    return;
+                }
+                if (clsConditioningReminder.ShouldDisplayReminder(method, panelQueue, C_Config.NumRunsBeforeFullConditioning, C_Config.NumRunsSinceLastFullConditioning) &&
+                    MessageBox.Show(this, "More than " + C_Config.NumRunsBeforeFullConditioning + " sample runs since the last conditioning run.\n" +
+                        "Please add a conditioning run. Add this method anyway?", "Conditioning reminder", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                    return;
+                ctrlMethod panel = new ctrlMethod(method);
+                panel.Width = panelQueue.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 6;
+                panelQueue.Controls.Add(panel);
+            }
         }
     }
 }

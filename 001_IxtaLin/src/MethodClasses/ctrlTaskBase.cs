@@ -15,7 +15,7 @@ namespace IxtaLin.MethodClasses
         /// <summary>
         /// The methodStepsSep (or other method's) step the task was built for, saved with it.
         /// </summary>
-        public int methodStep;
+        public int methodStep { get; set; }
         protected int timeMS;
         protected volatile int timeRunningMS;
         protected volatile TTaskStatus status = TTaskStatus.Ready;

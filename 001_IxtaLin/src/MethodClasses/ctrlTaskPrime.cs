@@ -45,8 +45,8 @@ namespace IxtaLin.MethodClasses
             {
                 for (int i = 0; i < Strokes && !flagCancel; i++)
                 {
-                    Move(Solution, C_Config.srngVolume, C_Config.fillResRate, start);
-                    Move((int)VALVE_POS.WASTE, 0, C_Config.emptyResRate, start);
+                    MoveSyringe(Solution, C_Config.srngVolume, C_Config.fillResRate, start);
+                    MoveSyringe((int)VALVE_POS.WASTE, 0, C_Config.emptyResRate, start);
                 }
                 status = TTaskStatus.Complete;
             }
@@ -59,7 +59,7 @@ namespace IxtaLin.MethodClasses
             }
         }
 
-        private void Move(int port, double pos, int rate, DateTime start)
+        private void MoveSyringe(int port, double pos, int rate, DateTime start)
         {
             if (!AppInfo.SyringePump.SetValvePos(port) || !AppInfo.SyringePump.SetFlowRate(rate) || !AppInfo.SyringePump.SetSyringPos(pos))
                 throw new Exception("Syringe pump command failed.");

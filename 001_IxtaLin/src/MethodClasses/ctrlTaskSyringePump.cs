@@ -94,15 +94,15 @@ namespace IxtaLin.MethodClasses
                     snp.SetOperationMsg("Empty the reservoir");
                     for (int i = 0; i < Strokes(); i++)
                     {
-                        Move((int)VALVE_POS.RES, C_Config.srngVolume, EmptyResRate);
-                        Move((int)VALVE_POS.WASTE, 0, EmptyResRate);
+                        MoveSyringe((int)VALVE_POS.RES, C_Config.srngVolume, EmptyResRate);
+                        MoveSyringe((int)VALVE_POS.WASTE, 0, EmptyResRate);
                     }
                 }
                 snp.SetOperationMsg("Fill the reservoir");
                 for (int i = 0; i < Strokes(); i++)
                 {
-                    Move(Solution, C_Config.srngVolume, FillResRate);
-                    Move((int)VALVE_POS.RES, 0, FillResRate);
+                    MoveSyringe(Solution, C_Config.srngVolume, FillResRate);
+                    MoveSyringe((int)VALVE_POS.RES, 0, FillResRate);
                 }
                 if (FillCapTime > 0)
                     FillCapillaries(snp);
@@ -110,8 +110,8 @@ namespace IxtaLin.MethodClasses
                 {
                     snp.SetOperationMsg("Vent pull");
                     AppInfo.ValveResVent.ValveOpen();
-                    Move((int)VALVE_POS.RES, C_Config.srngVolume, EmptyResRate);
-                    Move((int)VALVE_POS.WASTE, 0, EmptyResRate);
+                    MoveSyringe((int)VALVE_POS.RES, C_Config.srngVolume, EmptyResRate);
+                    MoveSyringe((int)VALVE_POS.WASTE, 0, EmptyResRate);
                 }
                 status = TTaskStatus.Complete;
             }
@@ -145,7 +145,7 @@ namespace IxtaLin.MethodClasses
         private void FillCapillaries(SnpInSyringePump snp)
         {
             snp.SetOperationMsg("Fill the capillaries");
-            Move(Solution, C_Config.srngVolume, FillResRate);
+            MoveSyringe(Solution, C_Config.srngVolume, FillResRate);
             AppInfo.ValveResVent.ValveClose();
             Thread.Sleep(50);
             AppInfo.ValveWaste.ValveClose();
@@ -164,7 +164,7 @@ namespace IxtaLin.MethodClasses
                 {
                     if (AppInfo.SyringePump.SyringePos < 1)
                     {
-                        Move(Solution, C_Config.srngVolume, FillResRate);
+                        MoveSyringe(Solution, C_Config.srngVolume, FillResRate);
                         Select((int)VALVE_POS.RES, FillCapRate);
                     }
                     if (!AppInfo.SyringePump.SetSyringPos(0))
@@ -188,7 +188,7 @@ namespace IxtaLin.MethodClasses
         /// <summary>
         /// Turns the valve to the port and moves the plunger to pos (uL) at the rate.
         /// </summary>
-        private void Move(int port, double pos, int rate)
+        private void MoveSyringe(int port, double pos, int rate)
         {
             if (flagCancel)
                 return;
