@@ -165,9 +165,10 @@ namespace IxtaLin
                     MessageBox.Show(this, "More than " + C_Config.NumRunsBeforeFullConditioning + " sample runs since the last conditioning run.\n" +
                         "Please add a conditioning run. Add this method anyway?", "Conditioning reminder", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     return;
+                // Sized once in the queue, so that its tool strip lays its buttons out at that width.
                 ctrlMethod panel = new ctrlMethod(method);
-                panel.Width = panelQueue.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 6;
                 panelQueue.Controls.Add(panel);
+                panel.Width = panelQueue.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 6;
             }
         }
     }

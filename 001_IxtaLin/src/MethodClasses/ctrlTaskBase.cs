@@ -5,6 +5,7 @@
  * snap-in (the live view the run control shows while it runs) and the error it ended with. Run
  * does the step on the calling thread; AbortTask asks a running Run to stop at its next check.
  */
+using System;
 using RALMENEX.Controls.Charting;
 
 namespace IxtaLin.MethodClasses
@@ -50,8 +51,14 @@ namespace IxtaLin.MethodClasses
             flagCancel = true;
         }
 
+        /// <summary>
+        /// clsMethod's finalizer disposes its tasks; at the program's exit, when the drawing
+        /// library is gone, that is left to the end of the process.
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (Environment.HasShutdownStarted)
+                return;
             if (disposing && snapin != null && !snapin.IsDisposed)
                 snapin.Dispose();
             base.Dispose(disposing);

@@ -1,6 +1,7 @@
 /*
  * The program's images named by the designer code (Properties.Resources). The pictures did not
- * come with the sources, so each is a blank 16x16 placeholder.
+ * come with the sources, so each is a blank 16x16 placeholder: a grey frame, so that buttons that
+ * show only their image can still be seen.
  */
 using System.Drawing;
 
@@ -8,7 +9,13 @@ namespace IxtaLin.Properties
 {
     internal static class Resources
     {
-        private static Bitmap Blank() { return new Bitmap(16, 16); }
+        private static Bitmap Blank()
+        {
+            Bitmap bmp = new Bitmap(16, 16);
+            using (Graphics g = Graphics.FromImage(bmp))
+                g.DrawRectangle(Pens.Gray, 1, 1, 13, 13);
+            return bmp;
+        }
 
         internal static Bitmap Cancel2 { get { return Blank(); } }
         internal static Bitmap Open { get { return Blank(); } }
