@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using ClassLib_Utilities;
 using System.Data.SQLite;
-using ClassLib_AutoDataProcessing;
 using System.Diagnostics;
 using ClassLib_HW;
 using System.Linq;

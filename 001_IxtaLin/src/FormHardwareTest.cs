@@ -687,7 +687,7 @@ namespace IxtaLin
                     //This block control the Reservoir valve
                     if (!btnResVentValve.Enabled)
                     {
-                        if (AppInfo.ValveResVent.ValveStat == TValveStat.CLOSED)
+                        if (AppInfo.ValveResVent.ValveStat == TValveStat.open)
                         {
                             AppInfo.ValveResVent.ValveClose();
                         }
@@ -701,7 +701,7 @@ namespace IxtaLin
                     //This block control the waste valve
                     if (!btnWasteValve.Enabled)
                     {
-                        if (AppInfo.ValveWaste.ValveStat == TValveStat.CLOSED)
+                        if (AppInfo.ValveWaste.ValveStat == TValveStat.open)
                         {
                             AppInfo.ValveWaste.ValveClose();
                         }
@@ -717,7 +717,7 @@ namespace IxtaLin
                     {
                         if (!(AppInfo.LED1 == null))
                         {
-                            if (AppInfo.LED1.LedStat == TLEDStat.OFF)
+                            if (AppInfo.LED1.LedStat == TLEDStat.ON)
                             {
                                 AppInfo.LED1.TurnOff();
                                 AppInfo.LED2.TurnOff();

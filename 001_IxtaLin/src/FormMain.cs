@@ -1,5 +1,6 @@
 /*
- * The main window: a menu bar whose items open the program's screens (Tools: the hardware test).
+ * The main window: a menu bar whose items open the program's screens (Maintenance: the
+ * configuration and the hardware test).
  */
 using System;
 using System.Windows.Forms;
@@ -11,7 +12,8 @@ namespace IxtaLin
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
-        private ToolStripMenuItem toolsToolStripMenuItem;
+        private ToolStripMenuItem maintenanceToolStripMenuItem;
+        private ToolStripMenuItem configurationToolStripMenuItem;
         private ToolStripMenuItem hardwareTestToolStripMenuItem;
 
         public FormMain()
@@ -25,14 +27,15 @@ namespace IxtaLin
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
-            this.toolsToolStripMenuItem = new ToolStripMenuItem();
+            this.maintenanceToolStripMenuItem = new ToolStripMenuItem();
+            this.configurationToolStripMenuItem = new ToolStripMenuItem();
             this.hardwareTestToolStripMenuItem = new ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.fileToolStripMenuItem, this.toolsToolStripMenuItem });
+            this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.fileToolStripMenuItem, this.maintenanceToolStripMenuItem });
             this.menuStrip1.Name = "menuStrip1";
             // 
             // fileToolStripMenuItem
@@ -47,16 +50,22 @@ namespace IxtaLin
             this.exitToolStripMenuItem.Text = "E&xit";
             this.exitToolStripMenuItem.Click += new EventHandler(this.exitToolStripMenuItem_Click);
             // 
-            // toolsToolStripMenuItem
+            // maintenanceToolStripMenuItem
             // 
-            this.toolsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.hardwareTestToolStripMenuItem });
-            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
-            this.toolsToolStripMenuItem.Text = "&Tools";
+            this.maintenanceToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.configurationToolStripMenuItem, this.hardwareTestToolStripMenuItem });
+            this.maintenanceToolStripMenuItem.Name = "maintenanceToolStripMenuItem";
+            this.maintenanceToolStripMenuItem.Text = "&Maintenance";
+            // 
+            // configurationToolStripMenuItem
+            // 
+            this.configurationToolStripMenuItem.Name = "configurationToolStripMenuItem";
+            this.configurationToolStripMenuItem.Text = "&Configuration...";
+            this.configurationToolStripMenuItem.Click += new EventHandler(this.configurationToolStripMenuItem_Click);
             // 
             // hardwareTestToolStripMenuItem
             // 
             this.hardwareTestToolStripMenuItem.Name = "hardwareTestToolStripMenuItem";
-            this.hardwareTestToolStripMenuItem.Text = "&Hardware Test";
+            this.hardwareTestToolStripMenuItem.Text = "&Hardware test...";
             this.hardwareTestToolStripMenuItem.Click += new EventHandler(this.hardwareTestToolStripMenuItem_Click);
             // 
             // FormMain
@@ -74,6 +83,12 @@ namespace IxtaLin
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void configurationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FormAdvConfig form = new FormAdvConfig())
+                form.ShowDialog(this);
         }
 
         private void hardwareTestToolStripMenuItem_Click(object sender, EventArgs e)
