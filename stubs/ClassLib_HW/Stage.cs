@@ -9,7 +9,9 @@ namespace ClassLib_HW
 {
     public class Stage
     {
-        private const int MoveMs = 300;
+        // Longer than the hardware test's 500 ms poll, which re-enables its screen once it has
+        // seen the stage busy and then ready again.
+        private const int MoveMs = 1000;
         private DateTime readyAt = DateTime.MinValue;
         private int holdingTray;
 
