@@ -1,6 +1,6 @@
 /*
- * The main window: a menu bar whose items open the program's screens (Maintenance: the
- * configuration and the hardware test).
+ * The main window: a menu bar whose items open the program's screens (File: Reprocess...;
+ * Maintenance: the configuration and the hardware test).
  */
 using System;
 using System.Windows.Forms;
@@ -11,6 +11,7 @@ namespace IxtaLin
     {
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
+        private ToolStripMenuItem reprocessToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem maintenanceToolStripMenuItem;
         private ToolStripMenuItem configurationToolStripMenuItem;
@@ -26,6 +27,7 @@ namespace IxtaLin
         {
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
+            this.reprocessToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.maintenanceToolStripMenuItem = new ToolStripMenuItem();
             this.configurationToolStripMenuItem = new ToolStripMenuItem();
@@ -40,9 +42,15 @@ namespace IxtaLin
             // 
             // fileToolStripMenuItem
             // 
-            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.exitToolStripMenuItem });
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.reprocessToolStripMenuItem, this.exitToolStripMenuItem });
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "&File";
+            // 
+            // reprocessToolStripMenuItem
+            // 
+            this.reprocessToolStripMenuItem.Name = "reprocessToolStripMenuItem";
+            this.reprocessToolStripMenuItem.Text = "&Reprocess...";
+            this.reprocessToolStripMenuItem.Click += new EventHandler(this.reprocessToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -78,6 +86,11 @@ namespace IxtaLin
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        private void reprocessToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Multicolor.frmReprocess().Show(this);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
