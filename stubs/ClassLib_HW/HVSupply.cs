@@ -2,7 +2,8 @@
  * Stand-in for the instrument's high-voltage pulse supply (AppInfo.HvSupply), which can't be had
  * here. Simulated, it takes the set voltages, pulse frequency, shape and duty cycle; while on it
  * reads back the set voltages and the currents they drive through a fixed 100 MOhm load (10 uA per
- * kV), and 0 while off; the interlock reads closed. Not connected, its reads fail and it stays off.
+ * kV), and 0 while off or while Fault is set (a supply that no longer follows its set point); the
+ * interlock reads closed. Not connected, its reads fail and it stays off.
  */
 namespace ClassLib_HW
 {
@@ -25,9 +26,10 @@ namespace ClassLib_HW
         public double Freq_HZ { get; private set; }
         public WaveShapes Shape { get; private set; }
         public int DutyCycle { get; private set; } = 50;
+        public bool Fault { get; set; }
         public bool Interlock { get { return Connected; } }
-        public double LastPosVolts { get { return Enabled ? LastPosVSet : 0; } }
-        public double LastNegVolts { get { return Enabled ? LastNegVSet : 0; } }
+        public double LastPosVolts { get { return Enabled && !Fault ? LastPosVSet : 0; } }
+        public double LastNegVolts { get { return Enabled && !Fault ? LastNegVSet : 0; } }
         public double LastPos_uA { get { return LastPosVolts / LoadMOhm; } }
         public double LastNeg_uA { get { return LastNegVolts / LoadMOhm; } }
 

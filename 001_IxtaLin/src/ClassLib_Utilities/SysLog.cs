@@ -1,11 +1,13 @@
 /*
  * The system log database: an SQLite file beside the program holding the event log, the error
  * log and the users. Its tables are created from the schema below when the file is first opened,
- * with one initial administrator account (user ID "admin", password "admin").
+ * with one initial administrator account (user ID "admin", password "admin"). A user's Email and
+ * Flags (eUserFlags) say which run notices are mailed to whom; UsersTableAdapter reads them.
  */
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Collections.Generic;
 
 namespace ClassLib_Utilities
 {
@@ -43,6 +45,40 @@ namespace ClassLib_Utilities
                 }
             }
             return conn;
+        }
+
+        public class UsersRow
+        {
+            public string UserID { get; set; }
+            public string Email { get; set; }
+            public int Flags { get; set; }
+        }
+    }
+
+    [Flags]
+    public enum eUserFlags
+    {
+        UF_EMAIL_PROGRESS_SUCCESS = 1,
+        UF_EMAIL_PROGRESS_FAIL = 2
+    }
+}
+
+namespace ClassLib_Utilities.SysLogTableAdapters
+{
+    public class UsersTableAdapter
+    {
+        /// <summary>
+        /// Every user, with the e-mail address empty where none is set.
+        /// </summary>
+        public List<SysLog.UsersRow> GetData()
+        {
+            List<SysLog.UsersRow> rows = new List<SysLog.UsersRow>();
+            using (SQLiteConnection conn = SysLog.Open())
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT UserID, Email, Flags FROM Users", conn))
+            using (SQLiteDataReader rd = cmd.ExecuteReader())
+                while (rd.Read())
+                    rows.Add(new SysLog.UsersRow { UserID = rd.GetString(0), Email = rd.IsDBNull(1) ? string.Empty : rd.GetString(1), Flags = rd.GetInt32(2) });
+            return rows;
         }
     }
 }

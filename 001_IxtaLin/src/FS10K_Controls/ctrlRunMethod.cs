@@ -19,7 +19,7 @@ using ClassLib_Utilities;
 using ClassLib_AutoDataProcessing;
 using IxtaLin.MethodClasses;
 
-using IxtaLin.Utility;
+using RALMENEX.Controls.Charting;
 using IxtaLin.Properties;
 
 namespace IxtaLin.FS10K_Controls

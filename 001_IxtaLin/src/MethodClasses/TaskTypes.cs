@@ -1,14 +1,16 @@
 /*
  * The small types of methods and their tasks: the task types (saved by name as a task's Name in
- * the method file), the task status, the steps of a separation method (saved as a task's Method
- * step), the syringe pump's solution ports and one sample record (a capillary's well and sample
- * ID).
+ * the method file), the task status, the run control's status, the steps of a separation method
+ * (saved as a task's Method step), the syringe pump's solution ports and one sample record (a
+ * capillary's well and sample ID).
  */
 namespace IxtaLin.MethodClasses
 {
     public enum TTaskTypes { Injection, VacInject, Prerun, Pumping, Separation, Stage, Prime }
 
     public enum TTaskStatus { Ready, Running, Complete, Error }
+
+    public enum TRunStatus { Ready, Running, Error }
 
     /// <summary>
     /// In the order FormEditSep builds them. The run control names three of them otherwise: the

@@ -39,6 +39,15 @@ namespace IxtaLin.MethodClasses
         public string ErrorMsg { get { return errorMsg; } }
 
         /// <summary>
+        /// Named after its type, as the designer names the task controls it lays out; the run log
+        /// tells tasks apart by Name.
+        /// </summary>
+        public ctrlTaskBase()
+        {
+            Name = GetType().Name;
+        }
+
+        /// <summary>
         /// Does the step; each task type fills it in.
         /// </summary>
         public virtual void Run()

@@ -30,5 +30,9 @@ namespace IxtaLin.Properties
         internal static Bitmap _ButtonMax { get { return Blank(); } }
         internal static Bitmap _ButtonMaxBlack { get { return Blank(); } }
         internal static Bitmap currentChart { get { return Blank(); } }
+        internal static Bitmap _ButtonMin { get { return Blank(); } }
+        internal static Bitmap CancelTask { get { return Blank(); } }
+        internal static Bitmap CancelMethod { get { return Blank(); } }
+        internal static Bitmap Fragment_Analyzer_DSC_00722 { get { return Blank(); } }
     }
 }

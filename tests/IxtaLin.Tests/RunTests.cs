@@ -1,0 +1,173 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ClassLib_HW;
+using IxtaLin.FS10K_Controls;
+using IxtaLin.MethodClasses;
+using RALMENEX.Utility.Files;
+using Xunit;
+
+namespace IxtaLin.Tests
+{
+    public class RunTests
+    {
+        static RunTests()
+        {
+            C_Config.ReadConfiguration();
+            C_Config._SimPwrSply = C_Config._SimPump = C_Config._SimPrsSns = C_Config._SimVlvWst = true;
+            C_Config._SimVlvCap = C_Config._SimStage = C_Config.simLED = C_Config._SimIO = true;
+            C_Config.numberOfCaps = 4;
+            C_Config._ReadSampleMS = 200;
+            C_Config.writeCompactRaw = true;
+            C_Config.doTimeshift = false;
+            C_Config.hv_CheckTime = 0;
+        }
+
+        /// <summary>
+        /// Devices anew, the simulated camera on a 16 x 4 raw 2D file of three frames.
+        /// </summary>
+        static void Setup()
+        {
+            AppInfo.CreateDevices();
+            string name = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".raw2D");
+            Data2DFile file = new Data2DFile(name) { Width = 16, Height = 4 };
+            file.WriteHeader(FileMode.Create);
+            for (ushort f = 1; f <= 3; f++)
+                file.WriteFrame(Enumerable.Range(0, 64).Select(i => (ushort)(100 * f + i)).ToArray());
+            C_Config._SimCam = true;
+            C_Config.simCameraPath = name;
+            C_Config._CamExposureMS = 1;
+            C_Config._ExposuresPerImage = 1;
+        }
+
+        /// <summary>
+        /// Stage to a sample row, a prerun and a separation, results under a new temp folder.
+        /// </summary>
+        static clsMethodSep ShortMethod(int prerunSec, int sepSec)
+        {
+            clsMethodSep method = new clsMethodSep { Name = "short", RunPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) };
+            method.RunFolder = method.CopyPath = method.TrayName = "";
+            ctrlTaskStage stage = new ctrlTaskStage { methodStep = (int)methodStepsSep.SAMPLE };
+            stage.SetParams(FS10K_StagePositions.Tray4A);
+            ctrlTaskPrerun prerun = new ctrlTaskPrerun { methodStep = (int)methodStepsSep.PRERUN };
+            prerun.SetParams(new TPrerunParams { TimeSec = prerunSec, Volts = -5000 });
+            method.sParams.SepTimeSec = sepSec;
+            method.sParams.NegVoltsDC = 5000;
+            ctrlTaskSeparation separation = new ctrlTaskSeparation { methodStep = (int)methodStepsSep.SEPARATION };
+            separation.SetParams(method.sParams);
+            method.Tasks.AddRange(new ctrlTaskBase[] { stage, prerun, separation });
+            return method;
+        }
+
+        /// <summary>
+        /// Runs the run control's timer until the run leaves Running, closing any dialog it opens;
+        /// during is called on every pass.
+        /// </summary>
+        static ctrlRunMethod Run(clsMethod method, Action<ctrlRunMethod> during = null)
+        {
+            ctrlRunMethod run = new ctrlRunMethod();
+            run.CreateControl();
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    f.Close();
+            };
+            closer.Start();
+            run.StartMethod(method);
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (run.Status == TRunStatus.Running && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                during?.Invoke(run);
+                Thread.Sleep(10);
+            }
+            closer.Stop();
+            return run;
+        }
+
+        [Fact]
+        public void ShortMethodEndsReadyWithResultsBesideMethod()
+        {
+            Setup();
+            clsMethodSep method = ShortMethod(1, 2);
+
+            ctrlRunMethod run = Run(method);
+
+            Assert.Equal(TRunStatus.Ready, run.Status);
+            string folder = Directory.GetDirectories(Directory.GetDirectories(method.RunPath).Single()).Single();
+            Assert.True(File.Exists(Path.Combine(folder, "method.mthd")));
+            string stem = Directory.GetFiles(folder, "*.raw").Single();
+            stem = stem.Substring(0, stem.Length - 3);
+            Assert.True(File.Exists(stem + "rawCV"));
+            Assert.True(File.ReadAllLines(stem + "current").Length > 2);
+            clsRALMENEXRawFile raw = new clsRALMENEXRawFile(stem + "raw");
+            Assert.Equal(4, raw.CapillaryLocations.Length);
+            Assert.True(raw.ECData.GetLength(1) >= 5);
+            Assert.Equal(-5.0, raw.PreRunVoltage);
+        }
+    
+        [Fact]
+        public void AbortAllEndsRunAndStopsDevices()
+        {
+            Setup();
+            bool aborted = false;
+
+            ctrlRunMethod run = Run(ShortMethod(30, 30), r =>
+            {
+                if (!aborted && ctrlRunMethod.Task is ctrlTaskPrerun && ctrlRunMethod.Task.TimeSecRunning >= 1)
+                {
+                    r.AbortMethod("by user");
+                    aborted = true;
+                }
+            });
+
+            Assert.True(aborted);
+            Assert.Equal(TRunStatus.Ready, run.Status);
+            Assert.Empty(run.ErrorMsg);
+            Assert.False(AppInfo.HvSupply.Enabled);
+            Assert.False(clsPressureThread.Instance.Running);
+            Assert.Equal(TValveStat.CLOSED, AppInfo.ValveResVent.ValveStat);
+            Assert.Equal(TValveStat.CLOSED, AppInfo.ValveWaste.ValveStat);
+        }
+
+        [Fact]
+        public void SupplyNotFollowingSetPointEndsRunInError()
+        {
+            Setup();
+            HVSupply supply = AppInfo.HvSupply;
+
+            ctrlRunMethod run = Run(ShortMethod(30, 2), r => supply.Fault = ctrlRunMethod.Task is ctrlTaskPrerun);
+            supply.Fault = false;
+
+            Assert.Equal(TRunStatus.Error, run.Status);
+            Assert.Equal("Run Aborted, HV Power Supply", run.ErrorMsg);
+            Assert.False(supply.Enabled);
+        }
+
+        [Fact]
+        public void RunLoggerWritesOnlyChanges()
+        {
+            Setup();
+            string file = Path.GetTempFileName();
+            clsMethodSep method = ShortMethod(1, 1);
+            object logger = Activator.CreateInstance(typeof(AppInfo).Assembly.GetType("IxtaLin.clsRunLogger"), file);
+            Action log = () => logger.GetType().GetMethod("Log").Invoke(logger, new object[] { method, method.Tasks[1] });
+            AppInfo.ValveResVent.ValveClose();
+
+            log();
+            string first = File.ReadAllText(file);
+            log();
+            Assert.Equal(first, File.ReadAllText(file));
+            AppInfo.ValveResVent.ValveOpen();
+            log();
+
+            string[] added = File.ReadAllText(file).Substring(first.Length).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Contains("Task: ctrlTaskPrerun", first);
+            Assert.Equal(2, added.Length);
+            Assert.Equal("Vent valve: open", added[1]);
+        }
+    }
+}
