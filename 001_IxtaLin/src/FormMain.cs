@@ -1,10 +1,13 @@
 /*
  * The main window: a menu bar whose items open the program's screens (File: Reprocess...;
- * Maintenance: the configuration and the hardware test).
+ * Maintenance: the configuration and the hardware test), the run queue and, below it, the run
+ * control. Method > Run starts the first queued method; once the run control is back to Ready or
+ * Error, that method's panel leaves the queue and the next one starts.
  */
 using System;
 using System.Windows.Forms;
 using IxtaLin.MethodClasses;
+using IxtaLin.FS10K_Controls;
 
 namespace IxtaLin
 {
@@ -20,10 +23,20 @@ namespace IxtaLin
         private ToolStripMenuItem methodToolStripMenuItem;
         private ToolStripMenuItem separationMethodToolStripMenuItem;
         private ToolStripMenuItem addToQueueToolStripMenuItem;
+        private ToolStripMenuItem runToolStripMenuItem;
         /// <summary>
         /// The run queue: one ctrlMethod panel per queued method, in run order.
         /// </summary>
         private FlowLayoutPanel panelQueue;
+        private ctrlRunMethod runMethod;
+        /// <summary>
+        /// Watches the run control while a queued method runs.
+        /// </summary>
+        private Timer timerQueue;
+        /// <summary>
+        /// The queue panel of the method running, null while none runs.
+        /// </summary>
+        private ctrlMethod running;
 
         public FormMain()
         {
@@ -43,7 +56,10 @@ namespace IxtaLin
             this.methodToolStripMenuItem = new ToolStripMenuItem();
             this.separationMethodToolStripMenuItem = new ToolStripMenuItem();
             this.addToQueueToolStripMenuItem = new ToolStripMenuItem();
+            this.runToolStripMenuItem = new ToolStripMenuItem();
             this.panelQueue = new FlowLayoutPanel();
+            this.runMethod = new ctrlRunMethod();
+            this.timerQueue = new Timer();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -91,7 +107,7 @@ namespace IxtaLin
             // methodToolStripMenuItem
             // 
             this.menuStrip1.Items.Insert(1, this.methodToolStripMenuItem);
-            this.methodToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.separationMethodToolStripMenuItem, this.addToQueueToolStripMenuItem });
+            this.methodToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.separationMethodToolStripMenuItem, this.addToQueueToolStripMenuItem, this.runToolStripMenuItem });
             this.methodToolStripMenuItem.Name = "methodToolStripMenuItem";
             this.methodToolStripMenuItem.Text = "&Method";
             // 
@@ -107,6 +123,12 @@ namespace IxtaLin
             this.addToQueueToolStripMenuItem.Text = "&Add to queue...";
             this.addToQueueToolStripMenuItem.Click += new EventHandler(this.addToQueueToolStripMenuItem_Click);
             // 
+            // runToolStripMenuItem
+            // 
+            this.runToolStripMenuItem.Name = "runToolStripMenuItem";
+            this.runToolStripMenuItem.Text = "&Run";
+            this.runToolStripMenuItem.Click += new EventHandler(this.runToolStripMenuItem_Click);
+            // 
             // panelQueue
             // 
             this.panelQueue.AutoScroll = true;
@@ -115,10 +137,22 @@ namespace IxtaLin
             this.panelQueue.Name = "panelQueue";
             this.panelQueue.WrapContents = false;
             // 
+            // runMethod
+            // 
+            this.runMethod.Dock = DockStyle.Bottom;
+            this.runMethod.Name = "runMethod";
+            this.runMethod.Size = new System.Drawing.Size(1024, 448);
+            // 
+            // timerQueue
+            // 
+            this.timerQueue.Interval = 500;
+            this.timerQueue.Tick += new EventHandler(this.timerQueue_Tick);
+            // 
             // FormMain
             // 
-            this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.ClientSize = new System.Drawing.Size(1024, 760);
             this.Controls.Add(this.panelQueue);
+            this.Controls.Add(this.runMethod);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "FormMain";
@@ -179,11 +213,42 @@ namespace IxtaLin
                     MessageBox.Show(this, "More than " + C_Config.NumRunsBeforeFullConditioning + " sample runs since the last conditioning run.\n" +
                         "Please add a conditioning run. Add this method anyway?", "Conditioning reminder", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     return;
+                // A method without its own results folder saves its results under the data path.
+                if (string.IsNullOrEmpty(method.RunPath))
+                    method.RunPath = C_Config.dataPath;
                 // Sized once in the queue, so that its tool strip lays its buttons out at that width.
                 ctrlMethod panel = new ctrlMethod(method);
                 panelQueue.Controls.Add(panel);
                 panel.Width = panelQueue.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 6;
             }
+        }
+
+        private void runToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (running == null)
+                RunNext();
+        }
+
+        /// <summary>
+        /// Starts the first queued method, if any.
+        /// </summary>
+        private void RunNext()
+        {
+            running = panelQueue.Controls.Count > 0 ? (ctrlMethod)panelQueue.Controls[0] : null;
+            if (running == null)
+                return;
+            runMethod.StartMethod(running.Method);
+            timerQueue.Start();
+        }
+
+        private void timerQueue_Tick(object sender, EventArgs e)
+        {
+            if (running == null || runMethod.Status == TRunStatus.Running)
+                return;
+            timerQueue.Stop();
+            panelQueue.Controls.Remove(running);
+            running.Dispose();
+            RunNext();
         }
     }
 }
