@@ -150,7 +150,7 @@ namespace IxtaLin
             // 
             // FormMain
             // 
-            this.ClientSize = new System.Drawing.Size(1024, 760);
+            this.ClientSize = new System.Drawing.Size(1024, 700);
             this.Controls.Add(this.panelQueue);
             this.Controls.Add(this.runMethod);
             this.Controls.Add(this.menuStrip1);

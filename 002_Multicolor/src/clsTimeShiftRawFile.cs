@@ -95,7 +95,6 @@ namespace Multicolor
                 GCLargeObjectHeapCompactionMode.CompactOnce;
             GC.Collect();
             System.Threading.Thread.Sleep(100);
-            GC.WaitForFullGCComplete(3 * 60 * 1000);
 
             fileRaw = new clsRALMENEXRawFile(rawName);
             file2d = new Data2DFile(raw2DName);
@@ -150,7 +149,6 @@ namespace Multicolor
             raw2D_data = null;
             GC.Collect();
             System.Threading.Thread.Sleep(100);
-            GC.WaitForFullGCComplete(1000);
             // Write out the final raw data file
             if (fileRaw != null && fileRaw.WriteHeader(FileMode.Create, outRawName))
             {

@@ -19,9 +19,8 @@ namespace IxtaLin.Tests
             C_Config._SimPwrSply = C_Config._SimPump = C_Config._SimPrsSns = C_Config._SimVlvWst = true;
             C_Config._SimVlvCap = C_Config._SimStage = C_Config.simLED = C_Config._SimIO = true;
             C_Config.numberOfCaps = 4;
-            C_Config._ReadSampleMS = 200;
+            C_Config._ReadSampleMS = 100;
             C_Config.writeCompactRaw = true;
-            C_Config.doTimeshift = false;
             C_Config.hv_CheckTime = 0;
         }
 
@@ -105,7 +104,8 @@ namespace IxtaLin.Tests
             Assert.True(File.ReadAllLines(stem + "current").Length > 2);
             clsRALMENEXRawFile raw = new clsRALMENEXRawFile(stem + "raw");
             Assert.Equal(4, raw.CapillaryLocations.Length);
-            Assert.True(raw.ECData.GetLength(1) >= 5);
+            Assert.True(raw.ECData.GetLength(1) >= 10);
+            Assert.True(File.Exists(stem.TrimEnd('.') + "-UnShifted.rxx"));
             Assert.Equal(-5.0, raw.PreRunVoltage);
         }
     

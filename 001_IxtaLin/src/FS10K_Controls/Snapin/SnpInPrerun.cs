@@ -169,7 +169,7 @@ namespace IxtaLin.FS10K_Controls.Snapin
                 SetPresRangeFill(press);
                 // Volts are converted to kV and shown with one decimal, so 5000 displays as "5.0"
                 // followed by the unit.
-                double xvalue = task.PrerunParams.Volts / 1000;
+                double xvalue = task.PrerunParams.Volts / 1000.0;
                 labPreRunSetting.Text = xvalue.ToString("##0.0") + " " + translatedKV;
 
                 // A failure while resizing the graph is written to the error log and is not passed
