@@ -237,6 +237,7 @@ namespace IxtaLin
         /// </summary>
         public FormAdvanCEViewRaw()
         {
+            C_Config.ReadFileViewInfo();
             int savedFilter = C_Config.fvFilterIndex;
             InitializeComponent();
             pLists = new List<double>[96];
@@ -446,7 +447,7 @@ namespace IxtaLin
                         // The blob is turned into text with the default encoding and then
                         // converted back to bytes by StringToByteArray before the raw file parser
                         // reads it.
-                        clsRALMENEXRawFile rawFile = new clsRALMENEXRawFile(clsResultsDB.StringToByteArray(Encoding.Default.GetString((byte[])resultsData)));
+                        clsRALMENEXRawFile rawFile = new clsRALMENEXRawFile(clsResultsDB.StringToByteArray(Encoding.GetEncoding(28591).GetString((byte[])resultsData)));
                         // The first dimension of ECData is the capillary and the second is the
                         // sample index, even though the variable is named dataCaps.
                         TotalCaps = rawFile.RawInfo.ECData.GetLength(0);
@@ -659,12 +660,12 @@ namespace IxtaLin
         {
             if (methodArray.Length != 0)
             {
-                using (FileStream aMethod = new FileStream("C:\\Windows\\Temp\\method.mthd.tmp", FileMode.CreateNew))
+                using (FileStream aMethod = new FileStream(Path.Combine(Path.GetTempPath(), "method.mthd.tmp"), FileMode.Create))
                 {
                     aMethod.Write(methodArray, 0, methodArray.Length);
                 }
-                method = new IxtaLin.MethodClasses.clsMethodSep("C:\\Windows\\Temp\\method.mthd.tmp");
-                File.Delete("C:\\Windows\\Temp\\method.mthd.tmp");
+                method = new IxtaLin.MethodClasses.clsMethodSep(Path.Combine(Path.GetTempPath(), "method.mthd.tmp"));
+                File.Delete(Path.Combine(Path.GetTempPath(), "method.mthd.tmp"));
                 string tempStr = method.Name;
                 string tempStr1;
                 if ((tempStr1 = clsLanguage.GetText("Method")) != string.Empty)
@@ -1134,12 +1135,13 @@ namespace IxtaLin
             multipleGraphs1.DrawToBitmap(bm, new Rectangle(0, 0, multipleGraphs1.Width, multipleGraphs1.Height));
             if (bm != null)
             {
-                int availableWidth = (int)e.PageSettings.PrintableArea.Width;
-                int availableHeight = (int)e.PageSettings.PrintableArea.Height;
+                RectangleF area = e.PageSettings.PrintableArea.IsEmpty ? new RectangleF(0, 0, e.PageSettings.PaperSize.Width, e.PageSettings.PaperSize.Height) : e.PageSettings.PrintableArea;
+                int availableWidth = (int)area.Width;
+                int availableHeight = (int)area.Height;
                 if (e.PageSettings.Landscape)
                 {
-                    availableWidth = (int)e.PageSettings.PrintableArea.Height;
-                    availableHeight = (int)e.PageSettings.PrintableArea.Width;
+                    availableWidth = (int)area.Height;
+                    availableHeight = (int)area.Width;
                 }
                 availableWidth -= 20;
                 availableHeight -= 20;
@@ -1201,7 +1203,7 @@ namespace IxtaLin
             if (method != null)
             {
                 FormViewMethod frmMethod = new FormViewMethod(method);
-                frmMethod.Show();
+                frmMethod.Show(this);
             }
         }
 
@@ -1221,7 +1223,7 @@ namespace IxtaLin
                 frmMethod = new FormViewMethod(sampFileName);
             }
             frmMethod.Text = "View Sample Info";
-            frmMethod.Show();
+            frmMethod.Show(this);
         }
 
         /// <summary>
@@ -1324,7 +1326,7 @@ namespace IxtaLin
             {
                 FormViewImage frmImage = new FormViewImage(cameraImage);
                 frmImage.Text = "View Camera Image of Capillaries";
-                frmImage.Show();
+                frmImage.Show(this);
             }
         }
 

@@ -1,6 +1,6 @@
 /*
- * The main window: a menu bar whose items open the program's screens (File: Reprocess...;
- * Maintenance: the configuration and the hardware test).
+ * The main window: a menu bar whose items open the program's screens (File: Open data...,
+ * Reprocess...; Maintenance: the configuration and the hardware test).
  */
 using System;
 using System.Windows.Forms;
@@ -11,6 +11,7 @@ namespace IxtaLin
     {
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
+        private ToolStripMenuItem openDataToolStripMenuItem;
         private ToolStripMenuItem reprocessToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem maintenanceToolStripMenuItem;
@@ -27,6 +28,7 @@ namespace IxtaLin
         {
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
+            this.openDataToolStripMenuItem = new ToolStripMenuItem();
             this.reprocessToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.maintenanceToolStripMenuItem = new ToolStripMenuItem();
@@ -42,9 +44,15 @@ namespace IxtaLin
             // 
             // fileToolStripMenuItem
             // 
-            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.reprocessToolStripMenuItem, this.exitToolStripMenuItem });
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.openDataToolStripMenuItem, this.reprocessToolStripMenuItem, this.exitToolStripMenuItem });
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "&File";
+            // 
+            // openDataToolStripMenuItem
+            // 
+            this.openDataToolStripMenuItem.Name = "openDataToolStripMenuItem";
+            this.openDataToolStripMenuItem.Text = "&Open data...";
+            this.openDataToolStripMenuItem.Click += new EventHandler(this.openDataToolStripMenuItem_Click);
             // 
             // reprocessToolStripMenuItem
             // 
@@ -86,6 +94,11 @@ namespace IxtaLin
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        private void openDataToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new FormAdvanCEViewRaw().ShowModalFile("");
         }
 
         private void reprocessToolStripMenuItem_Click(object sender, EventArgs e)

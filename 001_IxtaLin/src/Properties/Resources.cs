@@ -13,5 +13,11 @@ namespace IxtaLin.Properties
         internal static Bitmap Cancel2 { get { return Blank(); } }
         internal static Bitmap Open { get { return Blank(); } }
         internal static Bitmap Save { get { return Blank(); } }
+        internal static Bitmap OpenSampInfo { get { return Blank(); } }
+        internal static Bitmap FullCapImage { get { return Blank(); } }
+        internal static Bitmap EventLog { get { return Blank(); } }
+        internal static Bitmap ErrorLog { get { return Blank(); } }
+        internal static Bitmap Samp { get { return Blank(); } }
+        internal static Bitmap currentChart { get { return Blank(); } }
     }
 }

@@ -124,7 +124,7 @@ namespace RALMENEX.Controls.Charting
         /// </summary>
         public Color[] SelectionColors { get { return _SelColorPage.ToArray(); } set { Copy(value, _SelColorPage); ShowPage(_CurPgIdx, _CurGrIdx); } }
         public Color[] LineColors { get { return _LineColorPage.ToArray(); } set { Copy(value, _LineColorPage); ShowPage(_CurPgIdx, _CurGrIdx); } }
-        public string[] PageNames { get { return _PageNames.ToArray(); } set { Copy(value, _PageNames); ShowPage(_CurPgIdx, _CurGrIdx); } }
+        public string[] PageNames { get { return _PageNames.Take(_Pages).ToArray(); } set { Copy(value, _PageNames); ShowPage(_CurPgIdx, _CurGrIdx); } }
 
         /// <summary>
         /// The X range of unzoomed graphs; a zoomed view takes it when its zoom is reset.
@@ -254,9 +254,36 @@ namespace RALMENEX.Controls.Charting
             ShowPage(page, graph);
         }
 
+        /// <summary>
+        /// Paints the control and its visible children, the graphs among them, into bitmap at
+        /// targetBounds' corner, as Control.DrawToBitmap does on Windows (under Mono it paints the
+        /// control alone).
+        /// </summary>
+        public new void DrawToBitmap(Bitmap bitmap, Rectangle targetBounds)
+        {
+            using (Graphics g = Graphics.FromImage(bitmap))
+                PaintTree(this, g, targetBounds.Location);
+        }
+
         #endregion
 
         #region Private Methods
+
+        private void PaintTree(Control c, Graphics g, Point at)
+        {
+            System.Drawing.Drawing2D.GraphicsState state = g.Save();
+            g.TranslateTransform(at.X, at.Y);
+            g.SetClip(new Rectangle(Point.Empty, c.Size), System.Drawing.Drawing2D.CombineMode.Intersect);
+            using (PaintEventArgs e = new PaintEventArgs(g, new Rectangle(Point.Empty, c.Size)))
+            {
+                InvokePaintBackground(c, e);
+                InvokePaint(c, e);
+            }
+            g.Restore(state);
+            foreach (Control child in c.Controls.Cast<Control>().Reverse())
+                if (child.Visible)
+                    PaintTree(child, g, new Point(at.X + child.Left, at.Y + child.Top));
+        }
 
         private static void Copy<T>(T[] from, T[] to)
         {
