@@ -117,6 +117,7 @@ namespace IxtaLin
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(75, 25);
             this.btnClose.Text = "Close";
+            this.btnClose.Click += delegate { Close(); };
             // 
             // FormViewMethod
             // 

@@ -108,7 +108,7 @@ namespace IxtaLin.Tests
             List<string> wells = Field<List<string>>(viewer, "wells");
             Assert.Equal(Caps, wells.Count);
             Assert.Equal(new[] { "A1", "A12", "B1", "B12" }, new[] { wells[0], wells[11], wells[12], wells[23] });
-            Assert.Equal(new[] { "A", "B" }, Field<RALMENEX.Controls.Charting.MultipleGraphs>(viewer, "multipleGraphs1").PageNames.Take(2));
+            Assert.Equal(new[] { "A", "B" }, Field<RALMENEX.Controls.Charting.MultipleGraphs>(viewer, "multipleGraphs1").PageNames);
             Assert.Equal(TimeSpan.FromSeconds(Frames / Rate), Field<TimeSpan>(viewer, "taskTS"));
             Assert.Equal("Method: Viewer test", Field<ToolStripStatusLabel>(viewer, "labMethodName").Text);
             Assert.Equal("Tray: Tray 7", Field<ToolStripStatusLabel>(viewer, "labTrayName").Text);
