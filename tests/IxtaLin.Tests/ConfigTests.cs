@@ -67,7 +67,8 @@ namespace IxtaLin.Tests
         [Fact]
         public void LotRulesChangedInDialogAreSavedAndLogged()
         {
-            string mask = "LT-" + Guid.NewGuid().ToString("N").Substring(0, 6) + "-####";
+            // The mask list is sorted: a rising mask is always the one added at its end.
+            string mask = "LT-z" + DateTime.Now.Ticks + "-####";
             int minLen = clsLotNumMask.Instance.TrayNameMinLen == 9 ? 8 : 9;
             using (FormAdvConfig form = new FormAdvConfig())
             {
