@@ -1,8 +1,8 @@
 /*
- * The main window: a menu bar whose items open the program's screens (File: Reprocess...;
- * Maintenance: the configuration and the hardware test), the run queue and, below it, the run
- * control. Method > Run starts the first queued method; once the run control is back to Ready or
- * Error, that method's panel leaves the queue and the next one starts.
+ * The main window: a menu bar whose items open the program's screens (File: Open data...,
+ * Reprocess...; Maintenance: the configuration and the hardware test), the run queue and, below
+ * it, the run control. Method > Run starts the first queued method; once the run control is back
+ * to Ready or Error, that method's panel leaves the queue and the next one starts.
  */
 using System;
 using System.Windows.Forms;
@@ -15,6 +15,7 @@ namespace IxtaLin
     {
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
+        private ToolStripMenuItem openDataToolStripMenuItem;
         private ToolStripMenuItem reprocessToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem maintenanceToolStripMenuItem;
@@ -48,6 +49,7 @@ namespace IxtaLin
         {
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
+            this.openDataToolStripMenuItem = new ToolStripMenuItem();
             this.reprocessToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.maintenanceToolStripMenuItem = new ToolStripMenuItem();
@@ -70,9 +72,15 @@ namespace IxtaLin
             // 
             // fileToolStripMenuItem
             // 
-            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.reprocessToolStripMenuItem, this.exitToolStripMenuItem });
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.openDataToolStripMenuItem, this.reprocessToolStripMenuItem, this.exitToolStripMenuItem });
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "&File";
+            // 
+            // openDataToolStripMenuItem
+            // 
+            this.openDataToolStripMenuItem.Name = "openDataToolStripMenuItem";
+            this.openDataToolStripMenuItem.Text = "&Open data...";
+            this.openDataToolStripMenuItem.Click += new EventHandler(this.openDataToolStripMenuItem_Click);
             // 
             // reprocessToolStripMenuItem
             // 
@@ -162,6 +170,11 @@ namespace IxtaLin
             this.PerformLayout();
         }
 
+        private void openDataToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new FormAdvanCEViewRaw().ShowModalFile("");
+        }
+
         private void reprocessToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new Multicolor.frmReprocess().Show(this);
@@ -216,6 +229,9 @@ namespace IxtaLin
                 // A method without its own results folder saves its results under the data path.
                 if (string.IsNullOrEmpty(method.RunPath))
                     method.RunPath = C_Config.dataPath;
+                // Each queued method gets the next method ID, which tags its run's log entries.
+                method.MethodID = ++C_Config.methodID;
+                C_Config.WriteConfiguration();
                 // Sized once in the queue, so that its tool strip lays its buttons out at that width.
                 ctrlMethod panel = new ctrlMethod(method);
                 panelQueue.Controls.Add(panel);

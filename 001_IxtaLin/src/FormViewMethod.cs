@@ -1,10 +1,12 @@
 /*
  * Shows a method: its name, type, file and settings, and one line per task with the task's time.
  * With ShowEdit set, a separation method gets an Edit button that opens FormEditSep on a copy of
- * it; after OK there, Edited is set and Method is the edited method.
+ * it; after OK there, Edited is set and Method is the edited method. It also shows a text file,
+ * such as a run's sample sheet, from its path or its stored bytes, a line each.
  */
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using IxtaLin.MethodClasses;
 
@@ -23,6 +25,18 @@ namespace IxtaLin
             InitializeComponent();
             this.method = method;
             ShowMethod();
+        }
+
+        public FormViewMethod(string textFile) : this(File.Exists(textFile) ? File.ReadAllBytes(textFile) : null)
+        {
+            labSummary.Text = textFile;
+        }
+
+        public FormViewMethod(byte[] text)
+        {
+            InitializeComponent();
+            using (StreamReader reader = new StreamReader(new MemoryStream(text ?? new byte[0])))
+                listTasks.Items.AddRange(reader.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.None));
         }
 
         public bool Edited { get; private set; }
@@ -103,6 +117,7 @@ namespace IxtaLin
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(75, 25);
             this.btnClose.Text = "Close";
+            this.btnClose.Click += delegate { Close(); };
             // 
             // FormViewMethod
             // 

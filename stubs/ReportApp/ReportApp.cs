@@ -28,7 +28,7 @@ static class ReportApp
             byte[] raw = null;
             if (file.EndsWith(".db3", StringComparison.OrdinalIgnoreCase))
             {
-                using (SQLiteConnection conn = new SQLiteConnection("DataSource=" + file + ";Password=YOUR_DB_PASSWORD;Version=3"))
+                using (SQLiteConnection conn = new SQLiteConnection(IxtaLin.clsResultsDB.Connection(file)))
                 {
                     conn.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand("SELECT FileName, FileData FROM ResultsInfo", conn))

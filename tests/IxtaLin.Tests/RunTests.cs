@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -88,12 +89,15 @@ namespace IxtaLin.Tests
         }
 
         [Fact]
-        public void ShortMethodEndsReadyWithResultsBesideMethod()
+        public void ShortMethodEndsReadyWithResultsBesideMethodAndInDatabase()
         {
             Setup();
             clsMethodSep method = ShortMethod(1, 2);
+            method.MethodID = Environment.TickCount;
+            C_Config.Use21CFR_Part11 = true;
 
             ctrlRunMethod run = Run(method);
+            C_Config.Use21CFR_Part11 = false;
 
             Assert.Equal(TRunStatus.Ready, run.Status);
             string folder = Directory.GetDirectories(Directory.GetDirectories(method.RunPath).Single()).Single();
@@ -107,6 +111,12 @@ namespace IxtaLin.Tests
             Assert.True(raw.ECData.GetLength(1) >= 10);
             Assert.True(File.Exists(stem.TrimEnd('.') + "-UnShifted.rxx"));
             Assert.Equal(-5.0, raw.PreRunVoltage);
+            using (SQLiteConnection db = new SQLiteConnection(clsResultsDB.Connection(stem + "db3")))
+            {
+                db.Open();
+                Assert.Equal(Directory.GetFiles(folder).Length - 1L, new SQLiteCommand("SELECT COUNT(*) FROM ResultsInfo", db).ExecuteScalar());
+                Assert.Equal("Method: short Started", new SQLiteCommand("SELECT Message FROM EventLog ORDER BY ID LIMIT 1", db).ExecuteScalar());
+            }
         }
     
         [Fact]

@@ -29,6 +29,10 @@ namespace IxtaLin.Properties
         internal static Bitmap _ButtonCnxBlack { get { return Blank(); } }
         internal static Bitmap _ButtonMax { get { return Blank(); } }
         internal static Bitmap _ButtonMaxBlack { get { return Blank(); } }
+        internal static Bitmap OpenSampInfo { get { return Blank(); } }
+        internal static Bitmap FullCapImage { get { return Blank(); } }
+        internal static Bitmap EventLog { get { return Blank(); } }
+        internal static Bitmap ErrorLog { get { return Blank(); } }
         internal static Bitmap currentChart { get { return Blank(); } }
         internal static Bitmap _ButtonMin { get { return Blank(); } }
         internal static Bitmap CancelTask { get { return Blank(); } }
