@@ -19,7 +19,7 @@ using ClassLib_Utilities;
 using ClassLib_AutoDataProcessing;
 using IxtaLin.MethodClasses;
 
-using IxtaLin.Utility;
+using RALMENEX.Controls.Charting;
 using IxtaLin.Properties;
 
 namespace IxtaLin.FS10K_Controls
@@ -814,7 +814,7 @@ namespace IxtaLin.FS10K_Controls
                                     {
                                         string lastCheck = RunInfo.DataName + "db3";
                                         zipName = lastCheck;
-                                        ConnectionString = "DataSource=" + lastCheck + ";Password=YOUR_DB_PASSWORD;Version=3";
+                                        ConnectionString = clsResultsDB.Connection(lastCheck);
                                         clsResultsDB.RawtoDB(RunInfo.Datapath);
                                     }
                                     
