@@ -45,11 +45,31 @@ namespace IxtaLin.Tests
             Assert.Equal(3, read.Height);
         }
 
-        [Fact]
-        public void MergeReportsMissingInput()
+        static string Raw(params ushort[] capValues)
         {
-            Assert.False(clsRawFileMerge.Instance.mergeRawFiles(new[] { Temp("raw"), Temp("raw") }, Temp("raw")));
-            Assert.Contains("Could not find file", clsRawFileMerge.Instance.ErrorMsg);
+            string name = Temp("raw");
+            RawFile raw = new RawFile(name) { FrameRate = 4, PixelsPerFrame = (ushort)capValues.Length, TotalTime = 1, CapillaryLocations = new ushort[capValues.Length] };
+            for (int i = 0; i < capValues.Length; i++) raw.CapillaryLocations[i] = (ushort)(i + 1);
+            raw.WriteHeader(FileMode.Create);
+            raw.WriteFrame(capValues);
+            return name;
+        }
+
+        [Fact]
+        public void MergeGroupPutsBothRunsCapillariesSideBySideAndReportsMissingInput()
+        {
+            IxtaLin.MethodClasses.clsMethodSep method = new IxtaLin.MethodClasses.clsMethodSep { RunPath = Path.GetTempPath(), RunFolder = "Plate" };
+            clsMergeGroup group = new clsMergeGroup(1) { Method = method };
+            group.AddItem(Raw(7, 8), 2);
+            group.AddItem(Raw(5, 6), 1);
+            Assert.True(group.DoMerge(), group.ErrorMsg);
+            Assert.Equal(new ushort[,] { { 5 }, { 6 }, { 7 }, { 8 } }, new clsRALMENEXRawFile(group.MergedFile).RawInfo.ECData);
+
+            clsMergeGroup missing = new clsMergeGroup(2) { Method = method };
+            missing.AddItem(Raw(1), 1);
+            missing.AddItem(Temp("raw"), 2);
+            Assert.False(missing.DoMerge());
+            Assert.Contains("Could not find file", missing.ErrorMsg);
         }
     }
 }
