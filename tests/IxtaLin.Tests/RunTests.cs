@@ -102,6 +102,7 @@ namespace IxtaLin.Tests
             Assert.Equal(TRunStatus.Ready, run.Status);
             string folder = Directory.GetDirectories(Directory.GetDirectories(method.RunPath).Single()).Single();
             Assert.True(File.Exists(Path.Combine(folder, "method.mthd")));
+            Assert.True(File.Exists(Path.Combine(folder, "CameraImage.bmp")));
             string stem = Directory.GetFiles(folder, "*.raw").Single();
             stem = stem.Substring(0, stem.Length - 3);
             Assert.True(File.Exists(stem + "rawCV"));

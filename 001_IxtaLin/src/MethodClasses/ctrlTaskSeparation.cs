@@ -566,6 +566,7 @@ namespace IxtaLin.MethodClasses
                 if (!Directory.Exists(dataPath)) {
                     Directory.CreateDirectory(dataPath);
                 }
+                GetCameraImage();
 
                 // The TDI process and its "Blue" sub-window must exist before LoadAlignment, which
                 // assigns the sub-window's rectangle.
