@@ -252,7 +252,11 @@ namespace IxtaLin
         {
             running = panelQueue.Controls.Count > 0 ? (ctrlMethod)panelQueue.Controls[0] : null;
             if (running == null)
+            {
+                // The queue is done: the runs left in incomplete merge groups are merged now.
+                runMethod.CheckMergeGroups(true);
                 return;
+            }
             runMethod.StartMethod(running.Method);
             timerQueue.Start();
         }

@@ -75,6 +75,21 @@ namespace IxtaLin
         }
 
         /// <summary>
+        /// The raw file stored in a results database, as a merge group of 21 CFR Part 11 runs
+        /// reads it.
+        /// </summary>
+        public static byte[] ReadRawFile(string dbFile)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(Connection(dbFile)))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT FileData FROM ResultsInfo WHERE FileName LIKE @raw", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@raw", "%.raw");
+                return (byte[])cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
         /// Copies the EventLog and ErrorLog entries of methodID into the tables of the same names
         /// in the results database that connection opens; copied again, an entry is replaced.
         /// </summary>

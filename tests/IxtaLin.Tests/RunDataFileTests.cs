@@ -55,6 +55,17 @@ namespace IxtaLin.Tests
             return name;
         }
 
+        /// <summary>
+        /// The raw file moved into a folder of its own and stored in its results database.
+        /// </summary>
+        static string Stored(string raw)
+        {
+            string folder = Directory.CreateDirectory(Temp("run")).FullName;
+            File.Move(raw, Path.Combine(folder, "run.raw"));
+            Assert.True(clsResultsDB.RawtoDB(folder));
+            return Path.Combine(folder, "run.db3");
+        }
+
         [Fact]
         public void MergeGroupPutsBothRunsCapillariesSideBySideAndReportsMissingInput()
         {
@@ -64,6 +75,13 @@ namespace IxtaLin.Tests
             group.AddItem(Raw(5, 6), 1);
             Assert.True(group.DoMerge(), group.ErrorMsg);
             Assert.Equal(new ushort[,] { { 5 }, { 6 }, { 7 }, { 8 } }, new clsRALMENEXRawFile(group.MergedFile).RawInfo.ECData);
+
+            // In 21 CFR Part 11 mode the group names the runs' results databases.
+            clsMergeGroup stored = new clsMergeGroup(3) { Method = method };
+            stored.AddItem(Stored(Raw(1, 2)), 1);
+            stored.AddItem(Stored(Raw(3)), 2);
+            Assert.True(stored.DoMerge(), stored.ErrorMsg);
+            Assert.Equal(new ushort[,] { { 1 }, { 2 }, { 3 } }, new clsRALMENEXRawFile(stored.MergedFile).RawInfo.ECData);
 
             clsMergeGroup missing = new clsMergeGroup(2) { Method = method };
             missing.AddItem(Raw(1), 1);

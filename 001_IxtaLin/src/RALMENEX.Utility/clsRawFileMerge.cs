@@ -2,7 +2,7 @@
  * Merges the raw files of one merge group into one raw file. The header is the first file's; each
  * merged frame holds the capillaries of every file side by side in the order given, one value per
  * capillary, so capillary c sits at column c + 1. A file shorter than the longest is padded with
- * zeros. On failure mergeRawFiles returns false and ErrorMsg says why.
+ * zeros; a results database (.db3) stands for the raw file it holds. On failure mergeRawFiles returns false and ErrorMsg says why.
  */
 using System;
 using System.IO;
@@ -26,7 +26,9 @@ namespace RALMENEX.Utility
             ErrorMsg = "";
             try
             {
-                clsRALMENEXRawFile[] runs = fileNames.Select(f => new clsRALMENEXRawFile(f)).ToArray();
+                // In 21 CFR Part 11 mode a group names the runs' results databases, which hold the raw files.
+                clsRALMENEXRawFile[] runs = fileNames.Select(f => f.EndsWith("db3")
+                    ? new clsRALMENEXRawFile(IxtaLin.clsResultsDB.ReadRawFile(f)) : new clsRALMENEXRawFile(f)).ToArray();
                 int caps = runs.Sum(r => r.ECData.GetLength(0));
                 int frames = runs.Max(r => r.ECData.GetLength(1));
                 clsRALMENEXRawFile merged = runs[0];
