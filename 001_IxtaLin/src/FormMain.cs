@@ -43,6 +43,7 @@ namespace IxtaLin
         {
             InitializeComponent();
             this.Text = C_Config.appName;
+            runMethod.TranslateText();
         }
 
         private void InitializeComponent()

@@ -402,6 +402,7 @@ namespace IxtaLin.FS10K_Controls
 					errorMsg = string.Empty;
                     errorCountHV = 0;
                     hvErrorFlag = false;
+                    methodAborted = false;
 					// The first task is not started here: the next timer tick sees no live thread
 					// and launches task 0.
 					status = TRunStatus.Running;
