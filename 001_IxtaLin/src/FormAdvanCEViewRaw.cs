@@ -444,7 +444,7 @@ namespace IxtaLin
                         rawFileName = (string)new SQLiteCommand("SELECT FileName FROM ResultsInfo WHERE FileName LIKE '%.raw'", conn).ExecuteScalar();
                         dataLocation = Path.GetDirectoryName(rawFileName);
                         resultsData = ReadFileData(conn, rawFileName);
-                        // The blob is turned into text with the default encoding and then
+                        // The blob is turned into text, one character a byte (ISO 8859-1), and then
                         // converted back to bytes by StringToByteArray before the raw file parser
                         // reads it.
                         clsRALMENEXRawFile rawFile = new clsRALMENEXRawFile(clsResultsDB.StringToByteArray(Encoding.GetEncoding(28591).GetString((byte[])resultsData)));

@@ -1,6 +1,6 @@
 /*
  * Copies a results folder tree to a destination, overwriting files that already exist, while a
- * marquee wait form is set up. copyDirectory creates the form, resets the flags and runs the walk;
+ * marquee wait form is shown. copyDirectory shows the form, resets the flags and runs the walk;
  * mcopyDirectory copies entries and creates destination folders. Success, abort state and the
  * error message live on the single shared instance, so they pass between the two methods and are
  * read by the caller afterwards.
@@ -44,6 +44,7 @@ namespace IxtaLin
             frm.progressBar1.Style = ProgressBarStyle.Marquee;
             frm.SetTitle("Please Wait");
             frm.SetMessage("Copying results");
+            frm.Show();
 
             // Flags are reset per call so an earlier failure does not block a new copy.
             success = false;
@@ -77,7 +78,7 @@ namespace IxtaLin
                         }
                         // Sub directories
                         if (Directory.Exists(Element))
-                            { if (!copyDirectory(Element, Dst + Path.GetFileName(Element))) throw new IOException(errorMsg); }
+                            { if (!mcopyDirectory(Element, Dst + Path.GetFileName(Element))) throw new IOException(errorMsg); }
                         // Files in directory
                         else
                             File.Copy(Element, Dst + Path.GetFileName(Element), true);
