@@ -1,8 +1,8 @@
 /*
  * The main window: a menu bar whose items open the program's screens (File: Open data...,
  * Reprocess...; Maintenance: the configuration and the hardware test), the run queue and, below
- * it, the run control. Method > Run starts the first queued method; once the run control is back
- * to Ready or Error, that method's panel leaves the queue and the next one starts.
+ * it, the run control. Method > Run starts the first queued method; once the run control has
+ * finished it, in Ready or Error, that method's panel leaves the queue and the next one starts.
  */
 using System;
 using System.Windows.Forms;
@@ -227,6 +227,17 @@ namespace IxtaLin
                     MessageBox.Show(this, "More than " + C_Config.NumRunsBeforeFullConditioning + " sample runs since the last conditioning run.\n" +
                         "Please add a conditioning run. Add this method anyway?", "Conditioning reminder", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     return;
+                // A separation method runs on the sample row and samples chosen for it.
+                if (method.MethodType == ClassLib_HW.methodTypes.SEPARATION)
+                {
+                    using (CtrlSelectSample3 select = new CtrlSelectSample3())
+                    {
+                        if (select.ShowDialog(this) != DialogResult.OK)
+                            return;
+                        method.SetSelectedRow(select.SelectedRow);
+                        method.SetSampInfo(select.Samples);
+                    }
+                }
                 // A method without its own results folder saves its results under the data path.
                 if (string.IsNullOrEmpty(method.RunPath))
                     method.RunPath = C_Config.dataPath;
@@ -264,7 +275,7 @@ namespace IxtaLin
 
         private void timerQueue_Tick(object sender, EventArgs e)
         {
-            if (running == null || runMethod.Status == TRunStatus.Running)
+            if (running == null || runMethod.MethodLoaded)
                 return;
             timerQueue.Stop();
             panelQueue.Controls.Remove(running);

@@ -91,10 +91,13 @@ namespace IxtaLin
 
         /// <summary>
         /// Copies the EventLog and ErrorLog entries of methodID into the tables of the same names
-        /// in the results database that connection opens; copied again, an entry is replaced.
+        /// in the results database that connection opens; copied again, an entry is replaced. A run
+        /// without a results database (no connection) has nowhere to copy them.
         /// </summary>
         public static bool getLogs(string connection, int methodID)
         {
+            if (string.IsNullOrEmpty(connection))
+                return false;
             try
             {
                 using (SQLiteConnection sys = SysLog.Open())

@@ -30,6 +30,7 @@ namespace IxtaLin.Tests
             method.marker = method.markerVoltageInj = true;
             method.markerKV = -3.5;
             method.markerRow = 'C';
+            method.bufferRow = 'E';
             method.waterDip1 = false;
             method.prerunParams.Volts = -12000;
             method.prerunParams.TimeSec = 150;
@@ -55,6 +56,7 @@ namespace IxtaLin.Tests
             Assert.False(read.waterDip1);
             Assert.Equal(-3.5, read.markerKV);
             Assert.Equal('C', read.markerRow);
+            Assert.Equal('E', read.bufferRow);
             Assert.Equal(-12000, read.prerunParams.Volts);
             Assert.Equal(150, read.prerunParams.TimeSec);
             Assert.Equal(1800, read.sParams.SepTimeSec);

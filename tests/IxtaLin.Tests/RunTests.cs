@@ -180,5 +180,60 @@ namespace IxtaLin.Tests
             Assert.Equal(2, added.Length);
             Assert.Equal("Vent valve: open", added[1]);
         }
+
+        [Fact]
+        public void QueuedSampleRowAndIDsReachStageAndTextFile()
+        {
+            Setup();
+            clsMethodSep method = ShortMethod(1, 2);
+            ((ctrlTaskStage)method.Tasks[0]).SetParams(FS10K_StagePositions.SelectedRow);
+            using (CtrlSelectSample3 select = new CtrlSelectSample3())
+            {
+                ((ComboBox)select.Controls["comboRow"]).SelectedIndex = 2;
+                DataGridView grid = (DataGridView)select.Controls["gridSamples"];
+                grid.Rows[0].Cells[2].Value = "S-1";
+                grid.Rows[3].Cells[2].Value = "S-4";
+                method.SetSelectedRow(select.SelectedRow);
+                method.SetSampInfo(select.Samples);
+            }
+            int at = -1;
+
+            ctrlRunMethod run = Run(method, r => { if (ctrlRunMethod.Task is ctrlTaskPrerun) at = AppInfo.Stage.LastPos; });
+
+            Assert.Equal(TRunStatus.Ready, run.Status);
+            Assert.Equal((int)FS10K_StagePositions.Tray4C, at);
+            string text = File.ReadAllText(Path.ChangeExtension(Directory.GetFiles(method.RunPath, "*.raw", SearchOption.AllDirectories).Single(), "txt"));
+            Assert.Contains("Well: C1" + Environment.NewLine + "Sample ID: S-1", text);
+            Assert.Contains("Well: C4" + Environment.NewLine + "Sample ID: S-4", text);
+        }
+
+        [Fact]
+        public void QueueGoesOnAfterFailedRun()
+        {
+            Setup();
+            // No sample row chosen: the first method fails at its first step.
+            clsMethodSep failing = ShortMethod(1, 2);
+            ((ctrlTaskStage)failing.Tasks[0]).SetParams(FS10K_StagePositions.SelectedRow);
+            clsMethodSep next = ShortMethod(1, 2);
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                FlowLayoutPanel queue = (FlowLayoutPanel)main.Controls["panelQueue"];
+                queue.Controls.Add(new ctrlMethod(failing));
+                queue.Controls.Add(new ctrlMethod(next));
+
+                ((ToolStripMenuItem)main.MainMenuStrip.Items["methodToolStripMenuItem"]).DropDownItems["runToolStripMenuItem"].PerformClick();
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (queue.Controls.Count > 0 && DateTime.Now < end)
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
+                        f.Close();
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+
+            Assert.Single(Directory.GetFiles(next.RunPath, "*.raw", SearchOption.AllDirectories));
+        }
     }
 }

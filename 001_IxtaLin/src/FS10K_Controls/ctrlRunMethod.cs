@@ -107,7 +107,7 @@ namespace IxtaLin.FS10K_Controls
         private int methodID = 0;
         /// <summary>
         /// Built at completion when the db3 results file is used, then passed to
-        /// clsResultsDB.getLogs.
+        /// clsResultsDB.getLogs; each run starts without one.
         /// </summary>
         private string ConnectionString = ""; // left empty if 21CFR_Part11 is not enabled
         /// <summary>
@@ -127,6 +127,14 @@ namespace IxtaLin.FS10K_Controls
 		public string ErrorMsg
 		{
 			get { return errorMsg; }
+		}
+
+		/// <summary>
+		/// True from StartMethod until the run is finished, its work after the last task included.
+		/// </summary>
+		public bool MethodLoaded
+		{
+			get { return method != null; }
 		}
 
 		public static ctrlTaskBase Task
@@ -403,6 +411,7 @@ namespace IxtaLin.FS10K_Controls
                     errorCountHV = 0;
                     hvErrorFlag = false;
                     methodAborted = false;
+                    ConnectionString = "";
 					// The first task is not started here: the next timer tick sees no live thread
 					// and launches task 0.
 					status = TRunStatus.Running;

@@ -61,7 +61,7 @@ namespace IxtaLin.MethodClasses
         public int waterDip2Time = C_Config.dipDelay;
 
         /// <summary>
-        /// Copied by the copy constructor, but neither Write nor Read stores it in the method file.
+        /// Stored as the Row of the separation section.
         /// </summary>
         public char bufferRow = 'A';
 
@@ -342,6 +342,7 @@ namespace IxtaLin.MethodClasses
 
 				// Write separation section
 				iniFile.IniWriteValue(SecSepInfo, KeyEnabled, separation.ToString());
+				iniFile.IniWriteValue(SecSepInfo, KeyRow, bufferRow.ToString());
 				// The separation parameters write their own keys into the separation section after
 				// its Enabled flag.
 				sParams.Write(iniFile, SecSepInfo);
@@ -467,6 +468,9 @@ namespace IxtaLin.MethodClasses
 				sampleTimeS = iniFile.IniReadInt(SecSampleInj, KeyTimeSec, 20);
 				// Separation
 				separation = iniFile.IniReadBool(SecSepInfo, KeyEnabled, true);
+				tmpStr = iniFile.IniReadStr(SecSepInfo, KeyRow, "A");
+				if (tmpStr.Length > 0)
+					bufferRow = tmpStr[0];
 				// A new object each time, so separation values from a previously read file do not
 				// carry over.
 				sParams = new sepParams();
