@@ -57,6 +57,20 @@ namespace IxtaLin.Tests
         }
 
         [Fact]
+        public void LoginIsWrittenToEventLog()
+        {
+            using (SQLiteConnection conn = SysLog.Open())
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM EventLog WHERE Source = @s AND Message = @m", conn))
+            {
+                cmd.Parameters.AddWithValue("@s", "Login");
+                cmd.Parameters.AddWithValue("@m", "User admin logged in");
+                long before = (long)cmd.ExecuteScalar();
+                Assert.True(Login.CheckUser("admin", "admin"));
+                Assert.Equal(before + 1, (long)cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void ErrorLogEntryReadsBackFromDatabase()
         {
             string text = "pump stalled " + System.Guid.NewGuid();

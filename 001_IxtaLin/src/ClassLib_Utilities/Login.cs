@@ -79,6 +79,7 @@ namespace ClassLib_Utilities
                         if (rd.Read() && rd.GetString(2) == HashPassword(rd.GetString(0), password))
                         {
                             CurrentUser.Set(rd.GetString(0), rd.IsDBNull(1) ? rd.GetString(0) : rd.GetString(1), Convert.ToInt32(rd.GetValue(3)));
+                            rd.Close();
                             clsLog.EventLog("Login", "User " + CurrentUser.UserID + " logged in");
                             return true;
                         }
