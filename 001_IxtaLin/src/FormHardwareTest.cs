@@ -484,9 +484,9 @@ namespace IxtaLin
             {
                 // Disables the form for the duration of the move. The tick then skips all UI and
                 // hardware control work until the stage status leaves BUSY and the tick re-enables
-                // the form.
+                // the form. A move that does not start leaves the form enabled.
                 this.Enabled = false;
-                AppInfo.Stage.SetPosition(pos);
+                this.Enabled = !AppInfo.Stage.SetPosition(pos);
             }
 
             //Re-enable the timer
