@@ -32,7 +32,7 @@ namespace IxtaLin
 
         public static string LanguagePath
         {
-            get { return AppDir + C_Config.langFile; }
+            get { return Path.Combine(AppDir, C_Config.langFile); }
         }
 
         public static string SepMethodPath
