@@ -3,7 +3,8 @@
  * control from C_Config (numbers through SafeSet, so a stored value outside a control's range is
  * shown clamped), GetValuesFromScreen copies them back, WriteINI saves them and TranslateText
  * swaps the captions for language text. Solution volumes are kept in µL and shown in mL; a stage
- * position is shown as a tray and a row; the image rotation is kept in quarter turns.
+ * position is shown as a tray and a row; the image rotation is kept in quarter turns. Under Mono
+ * the number boxes are aligned left, as the method editor's are.
  */
 using System;
 using System.Windows.Forms;
@@ -13,6 +14,13 @@ namespace IxtaLin
 {
     public partial class FormAdvConfig : System.Windows.Forms.Form
     {
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                FormEditSep.AlignLeft(Controls);
+            base.OnLoad(e);
+        }
+
         #region Show and get values
         /// <summary>
         /// Copies C_Config into the controls of every page.

@@ -1,7 +1,7 @@
 /*
  * The extension of separation method files, which the editor's Load and Save As dialogs filter on;
- * and, under Mono, the editor's number fields aligned left: Mono draws right-aligned text of a
- * NumericUpDown under its up/down buttons, where it can't be seen.
+ * and, under Mono, the editor's number fields aligned left (the configuration dialog's too): Mono
+ * draws right-aligned text of a NumericUpDown under its up/down buttons, where it can't be seen.
  */
 using System;
 using System.Windows.Forms;
@@ -19,7 +19,7 @@ namespace IxtaLin
             base.OnLoad(e);
         }
 
-        private static void AlignLeft(Control.ControlCollection controls)
+        internal static void AlignLeft(Control.ControlCollection controls)
         {
             foreach (Control c in controls)
             {
