@@ -187,6 +187,18 @@ namespace IxtaLin.Tests
         }
 
         [Fact]
+        public void DyePeakLocationsAreEachDyesPeakOfADyeStandardRun()
+        {
+            clsCompactRaw raw = new clsCompactRaw();
+            Assert.True(raw.Read(MakeDyeStandard(Temp("d"))[0]));
+            List<ushort[]> traces = clsSliceUtilities.GetRawTraceData(raw.GetSlice(raw.Data.Slices[0]), 4, false);
+            double[][] data = traces.ConvertAll(t => Array.ConvertAll(t, v => (double)v)).ToArray();
+            double[] found = clsLocateDyePeaks.Instance.FindDyePeakLocations(data, 4);
+            for (int k = 0; k < 4; k++)
+                Assert.InRange(found[k], Peak(k) - 2, Peak(k) + 2);
+        }
+
+        [Fact]
         public void SpectralCalFromRunWithoutDyePeaksIsNotWritten()
         {
             string[] f = MakeDyeStandard(Temp("d"));

@@ -67,7 +67,8 @@ namespace ClassLib_Utilities.Filters
         /// Estimates the baseline by peak stripping: iterations times, each point is lowered to
         /// the mean of the points within radius of it (fewer near the ends, so the window stays
         /// centred), which wears peaks down and leaves a straight or slowly bending line as it is.
-        /// result is the data less the baseline when subtract is set, else the baseline.
+        /// result is the data less the baseline, whatever subtract says: every caller takes it
+        /// as the corrected trace.
         /// </summary>
         public static void CalcBaseline(double[] data, out double[] result, int radius, int iterations, bool subtract)
         {
@@ -82,7 +83,7 @@ namespace ClassLib_Utilities.Filters
                     b[i] = Math.Min(b[i], (sum[i + r + 1] - sum[i - r]) / (2 * r + 1));
                 }
             }
-            result = subtract ? data.Select((v, i) => v - b[i]).ToArray() : b;
+            result = data.Select((v, i) => v - b[i]).ToArray();
         }
     }
 
