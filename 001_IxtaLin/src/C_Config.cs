@@ -1665,8 +1665,8 @@ namespace IxtaLin
                 #endregion KeyGelToBuff
 
                 // success becomes true here, before the user-interface, database and report reads.
-                // An exception in those later reads is logged by the catch below, but the method
-                // still returns true.
+                // An exception in those later reads is logged by the catch below, which sets
+                // success back to false.
                 success = true;
                 #endregion Tray Position
 
@@ -1723,6 +1723,7 @@ namespace IxtaLin
             {
                 // The log line names the method and gives only the exception message.
                 clsLog.ErrorLog(cName, "ReadConfiguration: " + e.Message);
+                success = false;
             }
             return success;
         }
@@ -2113,8 +2114,9 @@ namespace IxtaLin
             catch (Exception e)
             {
                 // An exception after WriteTrayPositions succeeded, in the user-interface writes,
-                // is logged but the method still returns true.
+                // is logged and the method returns false.
                 clsLog.ErrorLog(cName, "WriteConfiguration: " + e.Message);
+                success = false;
             }
             return success;
         }
