@@ -117,7 +117,7 @@ namespace IxtaLin.FS10K_Controls.Snapin
             }
 
             task = tsk;
-            double tmInj = task.TimeSec;
+            double tmInj = task != null ? task.TimeSec : 1;
             // Clamped to 1 s so the axis range and divisions are never zero. TimeSec 120 gives a
             // 0–120 axis, 120 history points (one per tick), majors every 30 and minors every 7.5.
             if (tmInj < 1) tmInj = 1;
