@@ -180,6 +180,7 @@ namespace IxtaLin.FS10K_Controls.Snapin
                     graphCurrentTrend.XAxes[0].Range = new Range(0, task.TimeSec);
                     // Reset History buffer size based on our time
                     graphCurrentTrend.Plots[0].HistoryCapacity = task.TimeSec;
+                    graphCurrentTrend.Plots[1].HistoryCapacity = task.TimeSec;
                     // Four major divisions span the run: 120 seconds gives a 30-second interval.
                     // Runs of 4 seconds or less use 1-second steps.
                     if (task.TimeSec > 4)
