@@ -248,6 +248,13 @@ namespace IxtaLin.FS10K_Controls.Snapin
                     // clear error flag
                     this.errorReported = false;
 
+                    // clear sample histories and counter
+                    this.numOfElements = 0;
+                    for (int i = 0; i < this.dataLists.Length; i++)
+                    {
+                        this.dataLists[i].Clear();
+                    }
+
                     // initialization
                     if (this.task != null &&
                         this.task.Alignment != null)
@@ -271,7 +278,7 @@ namespace IxtaLin.FS10K_Controls.Snapin
                                 int frst = i * 12;
 
                                 if ((RunInfo.SampInfo.Length > frst) &&
-                                    (RunInfo.SampInfo[frst].Well.Length > 0))
+                                    (RunInfo.SampInfo[frst].Well.Trim().Length > 0))
                                 {
                                     string well = RunInfo.SampInfo[frst].Well.Trim().Substring(0, 1);
                                     sArray[i] = well;
