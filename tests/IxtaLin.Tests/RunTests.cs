@@ -65,9 +65,9 @@ namespace IxtaLin.Tests
         /// Runs the run control's timer until the run leaves Running, closing any dialog it opens;
         /// during is called on every pass.
         /// </summary>
-        static ctrlRunMethod Run(clsMethod method, Action<ctrlRunMethod> during = null)
+        static ctrlRunMethod Run(clsMethod method, Action<ctrlRunMethod> during = null, ctrlRunMethod run = null)
         {
-            ctrlRunMethod run = new ctrlRunMethod();
+            run = run ?? new ctrlRunMethod();
             run.CreateControl();
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
             closer.Tick += delegate
@@ -120,6 +120,21 @@ namespace IxtaLin.Tests
             }
         }
     
+        [Fact]
+        public void RunWithoutCopyPathCopiesNothingAfterRunThatCopied()
+        {
+            Setup();
+            string copies = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            clsMethodSep first = ShortMethod(1, 1), second = ShortMethod(1, 1);
+            first.CopyData = second.CopyData = true;
+            first.CopyPath = copies;
+
+            ctrlRunMethod run = Run(second, null, Run(first));
+
+            Assert.Equal(TRunStatus.Ready, run.Status);
+            Assert.Single(Directory.GetFiles(copies, "*.raw", SearchOption.AllDirectories));
+        }
+
         [Fact]
         public void AbortAllEndsRunAndStopsDevices()
         {

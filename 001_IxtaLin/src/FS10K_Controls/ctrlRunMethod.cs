@@ -44,8 +44,8 @@ namespace IxtaLin.FS10K_Controls
         /// </summary>
         private string methodPath = string.Empty;
         /// <summary>
-        /// Datapath's date and folder part placed under the method's CopyPath. StartMethod sets it
-        /// only when CopyPath is not blank.
+        /// Datapath's date and folder part placed under the method's CopyPath. StartMethod clears it
+        /// and sets it only when CopyPath is not blank.
         /// </summary>
         private string copyPath = string.Empty;
 		/// <summary>
@@ -222,6 +222,7 @@ namespace IxtaLin.FS10K_Controls
                     }
                     task = null;
                     methodPath = string.Empty;
+                    copyPath = string.Empty;
 
                     // The exact runtime type picks the copy constructor. Any other subclass is
                     // copied as a plain clsMethod.
@@ -939,7 +940,11 @@ namespace IxtaLin.FS10K_Controls
 
 					// Example: methodSecTot 600 and 450 s remaining give 25 %. Results outside 0
 					// to 100 are clamped.
-					int progress = ( methodSecTot - methodSecRemain ) * 100 / methodSecTot;
+					int progress = 100;
+					if( methodSecTot > 0 )
+					{
+						progress = ( methodSecTot - methodSecRemain ) * 100 / methodSecTot;
+					}
 					if( progress < 0 ) progress = 0;
 					if( progress > 100 ) progress = 100;
 					progressMethod.Value = progress;
@@ -1555,7 +1560,7 @@ namespace IxtaLin.FS10K_Controls
                         // Addresses must have more than one character after trimming.
                         if ( rows[ i ].Email != null && rows[ i ].Email.Trim().Length > 1 )
                         {
-                            if( ( ( rows[ i ].Flags & (int)eUserFlags.UF_EMAIL_PROGRESS_SUCCESS ) > 0 || ( ( rows[ i ].Flags & (int)eUserFlags.UF_EMAIL_PROGRESS_FAIL ) > 0 ) && ( rows[ i ].UserID.Trim().ToUpper() == ClassLib_Utilities.CurrentUser.UserID.Trim().ToUpper() ) ) )
+                            if( ( errorMsg.Length == 0 && ( rows[ i ].Flags & (int)eUserFlags.UF_EMAIL_PROGRESS_SUCCESS ) > 0 ) || ( errorMsg.Length > 0 && ( ( rows[ i ].Flags & (int)eUserFlags.UF_EMAIL_PROGRESS_FAIL ) > 0 ) && ( rows[ i ].UserID.Trim().ToUpper() == ClassLib_Utilities.CurrentUser.UserID.Trim().ToUpper() ) ) )
                             {
                                 emailAddressList.Add( rows[ i ].Email.Trim() );
                             }
