@@ -265,6 +265,10 @@ namespace IxtaLin
                 {
                     msg += "\nLot number min. length, from: " + clsLotNumMask.Instance.LotNumMinLen +" to: "+ numDiluentLotMinLen.Value ;
                 }
+                if (clsLotNumMask.Instance.LadNumMinLen != (int)numLadderLotMinLen.Value)
+                {
+                    msg += "\nLadder lot min. length, from: " + clsLotNumMask.Instance.LadNumMinLen + " to: " + numLadderLotMinLen.Value;
+                }
                 maxItems = comboLotNumMasks.Items.Count > clsLotNumMask.Instance.LotNumMasks.Count ? comboLotNumMasks.Items.Count : clsLotNumMask.Instance.LotNumMasks.Count;
                 for (int i = 0; i < maxItems; i++)
                 {
@@ -279,6 +283,22 @@ namespace IxtaLin
                     else if (comboLotNumMasks.Items[i].ToString() != clsLotNumMask.Instance.LotNumMasks[i])
                     {
                         msg += "\nTray filter: \"" + clsLotNumMask.Instance.LotNumMasks[i] + "\" change to \"" + comboLotNumMasks.Items[i] + "\"";
+                    }
+                }
+                maxItems = comboLadderLotMask.Items.Count > clsLotNumMask.Instance.LadNumMasks.Count ? comboLadderLotMask.Items.Count : clsLotNumMask.Instance.LadNumMasks.Count;
+                for (int i = 0; i < maxItems; i++)
+                {
+                    if ((i >= comboLadderLotMask.Items.Count) && (i < clsLotNumMask.Instance.LadNumMasks.Count))
+                    {
+                        msg += "\nLadder filter: \"" + clsLotNumMask.Instance.LadNumMasks[i] + "\"  removed.";
+                    }
+                    else if ((i < comboLadderLotMask.Items.Count) && (i >= clsLotNumMask.Instance.LadNumMasks.Count))
+                    {
+                        msg += "\nLadder filter: \"" + comboLadderLotMask.Items[i] + "\" added.";
+                    }
+                    else if (comboLadderLotMask.Items[i].ToString() != clsLotNumMask.Instance.LadNumMasks[i])
+                    {
+                        msg += "\nLadder filter: \"" + clsLotNumMask.Instance.LadNumMasks[i] + "\" change to \"" + comboLadderLotMask.Items[i] + "\"";
                     }
                 }
                 if (msg.Length > 1)
@@ -529,9 +549,8 @@ namespace IxtaLin
                 int idx = cmbx.SelectedIndex;
                 if (idx >= 0)
                 {
-                    // The input box is prefilled with the combo's SelectedText, the highlighted
-                    // text in its edit portion.
-                    oldmask = cmbx.SelectedText;
+                    // The input box is prefilled with the selected mask item.
+                    oldmask = cmbx.Items[idx].ToString();
                     if (cmbx.Name == "comboTrayNameMasks")
                     {
                         title = "Tray Name mask";
