@@ -684,6 +684,7 @@ namespace IxtaLin
         public bool SaveMthd(string fname)
         {
             bool ret = false;
+            string backup = null;
             try
             {
                 fileName = fname;
@@ -692,10 +693,12 @@ namespace IxtaLin
                 {
                     Directory.CreateDirectory(dir);
                 }
-                // An existing file at this path is deleted before BuildMethod runs. If the build
-                // or the write then fails, no file remains at that path.
+                // An existing file at this path is copied aside and deleted before BuildMethod
+                // runs. If the build or the write then fails, the copy is put back.
                 if (File.Exists(fname))
                 {
+                    backup = fname + ".bak";
+                    File.Copy(fname, backup, true);
                     File.Delete(fname);
                 }
                 if (BuildMethod())
@@ -729,6 +732,21 @@ namespace IxtaLin
             {
                 MessageBox.Show("Error saving: " + e.Message);
                 clsLog.ErrorLog("Edit Cond.", "Error saving: " + e.Message);
+            }
+            finally
+            {
+                if (backup != null && File.Exists(backup))
+                {
+                    try
+                    {
+                        if (!ret) File.Copy(backup, fname, true);
+                        File.Delete(backup);
+                    }
+                    catch (Exception e)
+                    {
+                        clsLog.ErrorLog("Edit Cond.", "Error saving: " + e.Message);
+                    }
+                }
             }
             return ret;
         }
