@@ -531,11 +531,10 @@ namespace IxtaLin
         private string fileName;
         private clsMethodSep method, oldMethod;
         /// <summary>
-        /// Static, so it is shared by every instance. ShowOnly sets it to true, while each
-        /// constructor resets it to false, so opening another editor clears the flag for all open
-        /// forms.
+        /// Held per instance. ShowOnly sets it to true on the form it opens, while each
+        /// constructor sets it to false on its own form only.
         /// </summary>
-        private static bool bShowOnly;
+        private bool bShowOnly;
         private bool RALMENEX_Access, Admin_Access;
         private string[] gelNames = { "Gel 1", "Gel 2" };
         /// <summary>
@@ -558,7 +557,7 @@ namespace IxtaLin
         public static void ShowOnly(string mthdName)
         {
             // Uses the path constructor, so a missing file falls back to the last-used method. The
-            // static flag is set only after construction, because the constructor resets it to
+            // form's flag is set only after construction, because the constructor resets it to
             // false.
             FormEditSep frm = new FormEditSep(mthdName);
             // Only direct children are disabled, but a disabled parent control also disables
@@ -573,7 +572,7 @@ namespace IxtaLin
             frm.btnSave.Visible = false;
             frm.btnSaveAs.Visible = false;
             frm.btnLoad.Visible = false;
-            bShowOnly = true;
+            frm.bShowOnly = true;
             // The form is shown modelessly, so this method returns at once.
             frm.Show();
         }   // ShowOnly
