@@ -65,7 +65,7 @@ namespace IxtaLin.MethodClasses
         }
 
         /// <summary>
-        /// Missing keys give 0. The kV value times 1000 is truncated, so "-9.000" gives -9000. A
+        /// Missing keys give 0. The kV value times 1000 is rounded to the nearest volt, so "-9.000" gives -9000. A
         /// failure part way through leaves the fields read so far changed.
         /// </summary>
         public bool ReadINI(CIniFile ini, string infoHeader)
@@ -76,7 +76,7 @@ namespace IxtaLin.MethodClasses
                 this.TimeSec = ini.IniReadInt(infoHeader, TPrerunParams.KeyTimeSec, 0);
 
                 double dTemp = ini.IniReadDouble(infoHeader, TPrerunParams.KeyKVolts, 0.0);
-                this.Volts = (int)(dTemp * 1000);
+                this.Volts = (int)System.Math.Round(dTemp * 1000);
 
                 this.Pressure = ini.IniReadDouble(infoHeader, TPrerunParams.KeyPress, 0.0);
                 retval = true;
