@@ -490,12 +490,11 @@ namespace IxtaLin.MethodClasses
 		}
 
 		/// <summary>
-		/// Disposes the owned tasks when the object is finalized, through the same path as an
-		/// explicit Cleanup call.
+		/// Does not dispose the owned tasks, since controls must be disposed on the thread that
+		/// created them; call Cleanup explicitly to release them.
 		/// </summary>
 		~clsMethod()
 		{
-			Cleanup();
 		}
 
 		/// <summary>
@@ -632,7 +631,7 @@ namespace IxtaLin.MethodClasses
 
             try
             {
-                tasks.Clear();
+                Cleanup();
 
                 CIniFile ini = new CIniFile(fname);
 
@@ -843,11 +842,11 @@ namespace IxtaLin.MethodClasses
                 switch (tskType)
                 {
                     case TTaskTypes.Injection:
-                        // The value is multiplied by 1000 and cut to an integer before it is
-                        // passed on; for example "7.50" gives 7500, and 7.4999 gives 7499.
+                        // The value is multiplied by 1000 and rounded to the nearest integer before
+                        // it is passed on; for example "7.50" gives 7500, and 7.4999 gives 7500.
                         kv = pIni.IniReadDouble(section, KeyKVolts, 0);
                         task = new ctrlTaskInj();
-                        ((ctrlTaskInj)task).SetParams((int)(kv * 1000), tskTime);
+                        ((ctrlTaskInj)task).SetParams((int)Math.Round(kv * 1000), tskTime);
                         break;
 
                     case TTaskTypes.VacInject:
