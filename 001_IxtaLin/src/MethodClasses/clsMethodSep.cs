@@ -288,9 +288,9 @@ namespace IxtaLin.MethodClasses
                     iniFile.IniWriteValue(SecGelPrime, KeyGelBarcode, getGel2Barcode);
 
                 iniFile.IniWriteValue(SecGelPrime, KeyPrimeToBuf, primeToBuf.ToString());
-                iniFile.IniWriteValue(SecGelPrime, KeyCondPress, fillCondPress.ToString());
+                iniFile.IniWriteValue(SecGelPrime, KeyCondPress, fillCondPress.ToString(culture));
                 iniFile.IniWriteValue(SecGelPrime, KeyCondTime, fillCondTime.ToString());
-                iniFile.IniWriteValue(SecGelPrime, KeyGelPress, fillGelPress.ToString());
+                iniFile.IniWriteValue(SecGelPrime, KeyGelPress, fillGelPress.ToString(culture));
                 iniFile.IniWriteValue(SecGelPrime, KeyGelTime, fillGelTime.ToString());
 
                 // Write pre-run section
@@ -376,7 +376,7 @@ namespace IxtaLin.MethodClasses
 			try
 			{
 				// Remove any old task list items
-				tasks.Clear();
+				Cleanup();
 
 				CIniFile iniFile = new CIniFile(fname);
 				
