@@ -24,6 +24,7 @@ namespace IxtaLin.MethodClasses
         /// means vacuum, and between -0.05 and 0.05 no control takes place.
         /// </summary>
         private decimal setPress = 0.0m;
+        private readonly object setPressLock = new object();
         private bool running = false;
         /// <summary>
         /// Valve port used to refill or empty the syringe; ReservoirPos is the port the plunger
@@ -35,7 +36,7 @@ namespace IxtaLin.MethodClasses
 
         #region public members
 
-        public decimal SetPressure { get { return this.setPress; } set { this.setPress = value; } }
+        public decimal SetPressure { get { lock (this.setPressLock) { return this.setPress; } } set { lock (this.setPressLock) { this.setPress = value; } } }
         public bool Running { get { return this.running; } set { this.running = value; } }
         public AppInfo.KloehnValvePositions SolutionPos { get { return this.solutionPos; } set { this.solutionPos = value; } }
         public AppInfo.KloehnValvePositions ReservoirPos { get { return this.reservoirPos; } set { this.reservoirPos = value; } }
@@ -87,9 +88,10 @@ namespace IxtaLin.MethodClasses
                 AppInfo.PressTrans.ReadPressure(out press);
 
                 // Control the pressure in the cavity if necessary.
-                if (setPress > 0.05m)   // above pressure
+                decimal currentSet = this.SetPressure;
+                if (currentSet > 0.05m)   // above pressure
                     Pressure(TOLERANCE, PUSH, PUSH_FAST);
-                else if (setPress < -0.05m)    // below pressure
+                else if (currentSet < -0.05m)    // below pressure
                     Vacuum(TOLERANCE, PUSH, PUSH_FAST);
 
                 Thread.Sleep(100);  // pressure monitoring interval
@@ -127,13 +129,13 @@ namespace IxtaLin.MethodClasses
             // watched for reaching the target.
             if (AppInfo.SyringePump.GetStatus() != ClassLib_HW.KloehnStatus.ST_BUSY)
             {   // Not busy pumping solution out, so maybe increase the pressure
-                if (press < (double)(this.setPress - Tolarence))
+                if (press < (double)(this.SetPressure - Tolarence))
                     if (!AppInfo.SyringePump.SetSyringPos(0.0))
                         throw new Exception("Error moving syringe plunger");
             }
             else    //  we are busy, check if we need to stop
             {
-                if (press >= (double)this.setPress)
+                if (press >= (double)this.SetPressure)
                 {
                     AppInfo.SyringePump.Stop();
                     WaitForSyringe();
@@ -154,13 +156,13 @@ namespace IxtaLin.MethodClasses
             double press = AppInfo.PressTrans.Pressure_PSI;
             if (AppInfo.SyringePump.GetStatus() != ClassLib_HW.KloehnStatus.ST_BUSY)
             {   // Not busy pulling from the reservoir, so maybe increase the vacuum
-                if (press > (double)(this.setPress + Tolarence))
+                if (press > (double)(this.SetPressure + Tolarence))
                     if (!AppInfo.SyringePump.SetSyringPos(C_Config.srngVolume))
                         throw new Exception("Error moving syringe plunger");
             }
             else    //  we are busy, check if we need to stop
             {
-                if (press <= (double)this.setPress)
+                if (press <= (double)this.SetPressure)
                 {
                     AppInfo.SyringePump.Stop();
                     WaitForSyringe();
