@@ -148,8 +148,10 @@ namespace IxtaLin.MethodClasses
             // clsColorConverter.GetForeColor for the new background.
             this.HeaderForeColor = clsColorConverter.GetForeColor(color);
             invertButtonImageColor(color);
-            this.btnMethodView.ForeColor = clsColorConverter.GetForeColor(color);
-            this.btnEditNotes.ForeColor = clsColorConverter.GetForeColor(color);
+            if (this.btnMethodView != null)
+                this.btnMethodView.ForeColor = clsColorConverter.GetForeColor(color);
+            if (this.btnEditNotes != null)
+                this.btnEditNotes.ForeColor = clsColorConverter.GetForeColor(color);
         }
 
         /// <summary>
@@ -353,6 +355,7 @@ namespace IxtaLin.MethodClasses
                     // The header and summary are rebuilt only after an edit.
                     this.UpdateText();
                 }
+                FormViewMethod.Dispose();
             }
         }
 
@@ -363,6 +366,7 @@ namespace IxtaLin.MethodClasses
             // The notes are taken from the editor after it closes, however it was closed, so the
             // method's notes are always replaced with the editor's text.
             method.RunNotes = tmpNote.getNote();
+            tmpNote.Dispose();
         }
 
         /// <summary>
