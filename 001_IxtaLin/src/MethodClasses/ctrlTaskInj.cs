@@ -127,11 +127,11 @@ namespace IxtaLin.MethodClasses
                 {
                     // With kV -9.0 and time 10, the unlocalised form reads "Voltage Injection:
                     // -9.0kV, Time: 10 Sec.".
-                    summary = textLang + this.InjKV.ToString("#0.0") + txtV + ", ";
+                    summary = textLang + ": " + this.InjKV.ToString("#0.0") + txtV + ", ";
                 }
                 else
                 {
-                    summary = textLang + this.InjKV.ToString("#0.0") + "kV, ";
+                    summary = textLang + ": " + this.InjKV.ToString("#0.0") + "kV, ";
                 }
             }
             else
@@ -278,7 +278,7 @@ namespace IxtaLin.MethodClasses
         {
             // With two decimal places, -9.25 kV becomes -9250 V. During Run, the loop picks this
             // up through paramChanged.
-            injVolts = (int)((double)numKV.Value * 1000.0);
+            injVolts = (int)Math.Round((double)numKV.Value * 1000.0);
             paramChanged = true;
             setSummary();
         }
@@ -354,10 +354,10 @@ namespace IxtaLin.MethodClasses
             0,
             0});
             numTimeSec.Minimum = new decimal(new int[] {
-            1,
             0,
             0,
-            -2147483648});
+            0,
+            0});
             numTimeSec.Name = "numTimeSec";
             numTimeSec.Size = new Size(70, 23);
             numTimeSec.TabIndex = 38;
