@@ -93,9 +93,10 @@ namespace IxtaLin.MethodClasses
             {
                 this.numTimeMin.Value = minutes;
             }
-            // Runs after both time controls are set, because their handler computes timeMS while
-            // minutes still hold the old value; 150 s becomes 150000 ms.
+            // Runs after both time controls are set, because their handler computes timeMS and
+            // TimeSec while minutes still hold the old value; 150 s becomes 150000 ms.
             this.calc_ms(pParams.TimeSec * 1000);
+            this.prerunParams.TimeSec = pParams.TimeSec;
 
             // The voltage range is symmetric and in kV, while the settings hold volts: MaxHv 10000
             // gives -10..10, and -9000 V shows as -9.00.
@@ -141,8 +142,8 @@ namespace IxtaLin.MethodClasses
 
         private void numVoltage_ValueChanged(object sender, EventArgs e)
         {
-            // kV to volts, truncated toward zero: 12.5 gives 12500.
-            this.prerunParams.Volts = (int)((double)this.numKV.Value * 1000.0);
+            // kV to volts, rounded to the nearest volt: 12.5 gives 12500.
+            this.prerunParams.Volts = (int)Math.Round((double)this.numKV.Value * 1000.0);
             this.paramChanged = true;
             this.setSummary();
         }
@@ -156,6 +157,7 @@ namespace IxtaLin.MethodClasses
             int min = (int)this.numTimeMin.Value;
             int sec = (int)this.numTimeSec.Value;
             this.calc_ms(((min * 60) + sec) * 1000);
+            this.prerunParams.TimeSec = (min * 60) + sec;
             this.paramChanged = true;
             this.setSummary();
         }
@@ -277,6 +279,9 @@ namespace IxtaLin.MethodClasses
 
                     if (this.paramChanged)
                     {
+                        // The flag is cleared before the edits are read, so an edit made while
+                        // they are applied is picked up on the next pass.
+                        this.paramChanged = false;
                         this.SetDebugLable("p1");
                         if (this.prevParams.Volts != this.prerunParams.Volts)
                         {
@@ -321,9 +326,6 @@ namespace IxtaLin.MethodClasses
                         }
                         (this.snapin as SnpInPrerun).SetParams(this);
                         this.SetDebugLable("p2");
-                        // The flag is cleared only after the edits have been applied and the
-                        // snap-in refreshed.
-                        this.paramChanged = false;
                         endtime = start.AddMilliseconds(this.timeMS);
                         this.SetDebugLable("p3");
                     }
