@@ -264,6 +264,8 @@ namespace IxtaLin.MethodClasses
         NumericUpDown[] nuFreqRampTimeMin = null;
         NumericUpDown[] nuSepFreqStart = null;
         NumericUpDown[] nuSepFreqRun = null;
+        // The phase 3 numeric controls other than the time, all sharing phase3_ValueChanged.
+        NumericUpDown[] nuPhase3 = null;
 
         /// <summary>
         /// Each array lists the phase 1, 2 and 3 control in that order; reordering an array would
@@ -284,6 +286,13 @@ namespace IxtaLin.MethodClasses
             nuFreqRampTimeMin = new NumericUpDown[] { numFreqRampTimeMin , numFreqRampTimeMin2, numFreqRampTimeMin3 };
             nuSepFreqStart = new NumericUpDown[] { numSepFreqStart , numSepFreqStart2, numSepFreqStart3 };
             nuSepFreqRun = new NumericUpDown[] { numSepFreqRun, numSepFreqRun2, numSepFreqRun3 };
+            nuPhase3 = new NumericUpDown[] { numDutyCycle3, numFRampStartMin3, numVRampStartMin3, numFreqRampTimeMin3,
+                numSepFreqStart3, numSepFreqRun3, numPosVRampMin3, numNegVRampMin3,
+                numPosKvStart3, numNegKvStart3, numPosKvRun3, numNegKvRun3 };
+            comboShape3.SelectedIndexChanged += new System.EventHandler(this.phase3_ValueChanged);
+            foreach (NumericUpDown nu in nuPhase3) {
+                nu.ValueChanged += new System.EventHandler(this.phase3_ValueChanged);
+            }
         }
 
         /// <summary>
@@ -827,6 +836,8 @@ namespace IxtaLin.MethodClasses
             sepStartTime = DateTime.Now;
             endTime = sepStartTime.AddSeconds(TimeSec);
             TimeBeginPeriod(1);
+            try
+            {
             location = 2;
             int timeStepIdx = 1;
             errInfo = "Start,";
@@ -858,8 +869,9 @@ namespace IxtaLin.MethodClasses
                 }
                 if (timeLog != null)
                 {
-                    timeLog.Log("Frame " + (timeStepIdx++).ToString() + ": " + errInfo);
+                    timeLog.Log("Frame " + timeStepIdx.ToString() + ": " + errInfo);
                 }
+                timeStepIdx++;
                 errInfo = "";
 
                 clsCameraConnect.Instance.Camera.ReadImage();
@@ -910,7 +922,9 @@ namespace IxtaLin.MethodClasses
 
                 // Frequency is stepped before voltage; each writes to the supply only on a large
                 // enough change.
-                updateFreq();
+                if (sParams.UsePulse) {
+                    updateFreq();
+                }
                 updateV();
 
                 location = 10;
@@ -932,8 +946,12 @@ namespace IxtaLin.MethodClasses
                 frameStart = DateTime.Now.AddMilliseconds(frameTime_ms);
             }
 
-            // Restores the timer resolution requested before the loop.
-            TimeEndPeriod(1);
+            }
+            finally
+            {
+                // Restores the timer resolution requested before the loop.
+                TimeEndPeriod(1);
+            }
 
             location = 13;
             // On cancel, timeMS is cut to the time actually run.
@@ -1227,7 +1245,7 @@ namespace IxtaLin.MethodClasses
                 {
                     if (sParams.UsePulse)
                     {
-                        output.WriteLine("Current(uA)\tVoltage(kV)\tPressure(PSI),Frequency(Hz)");
+                        output.WriteLine("Current(uA)\tVoltage(kV)\tPressure(PSI)\tFrequency(Hz)");
                     }
                     else
                     {
@@ -2252,6 +2270,29 @@ namespace IxtaLin.MethodClasses
         }
 
         /// <summary>
+        /// Shared by the phase 3 controls other than the time: every phase 3 value is read back
+        /// into sParams with the same conversions the phase 1 and 2 handlers use.
+        /// </summary>
+        private void phase3_ValueChanged(object sender, EventArgs e)
+        {
+            sParams.Shape[2] = comboShape3.SelectedIndex;
+            sParams.DutyCycle[2] = (int)numDutyCycle3.Value;
+            sParams.FRampStartSec[2] = (int)(numFRampStartMin3.Value * 60);
+            sParams.VRampStartSec[2] = (int)(numVRampStartMin3.Value * 60);
+            sParams.FreqRampTimeSec[2] = (int)(numFreqRampTimeMin3.Value * 60);
+            sParams.FreqStart[2] = (int)numSepFreqStart3.Value;
+            sParams.FreqRun[2] = (int)numSepFreqRun3.Value;
+            sParams.RampPosVSec[2] = (int)(numPosVRampMin3.Value * 60);
+            sParams.RampNegVSec[2] = (int)(numNegVRampMin3.Value * 60);
+            sParams.PosVoltsStart[2] = (int)(numPosKvStart3.Value * 1000);
+            sParams.NegVoltsStart[2] = (int)(numNegKvStart3.Value * 1000);
+            sParams.PosVoltsRun[2] = (int)(numPosKvRun3.Value * 1000);
+            sParams.NegVoltsRun[2] = (int)(numNegKvRun3.Value * 1000);
+            paramChanged = true;
+            setSummary();
+        }
+
+        /// <summary>
         /// Applies mode and access rules from each control's Tag, where a missing or non-numeric
         /// Tag counts as 0. Level 0 controls, such as the pulse checkbox and the time fields, are
         /// disabled in pulse mode; levels above 1 are visible only in pulse mode for a
@@ -2354,6 +2395,10 @@ namespace IxtaLin.MethodClasses
                 numPhaseTimeMin.ValueChanged -= new System.EventHandler(this.numPhaseTimeMin_ValueChanged);
                 numPhaseTimeMin2.ValueChanged -= new System.EventHandler(this.numPhaseTimeMin2_ValueChanged);
                 numPhaseTimeMin3.ValueChanged -= new System.EventHandler(this.numPhaseTimeMin3_ValueChanged);
+                comboShape3.SelectedIndexChanged -= new System.EventHandler(this.phase3_ValueChanged);
+                foreach (NumericUpDown nu in nuPhase3) {
+                    nu.ValueChanged -= new System.EventHandler(this.phase3_ValueChanged);
+                }
             }
             catch { }
         }
