@@ -294,7 +294,7 @@ namespace IxtaLin.MethodClasses
 
             // Deadline for the pull-down; on the first crossing of the setpoint it is replaced by
             // now plus injTime, so the loop then runs for the hold time.
-            var injTimeSec = DateTime.Now.AddSeconds(injTime + pressure_time + 30);
+            var injTimeSec = DateTime.Now.AddSeconds(injTime + pressure_time / 1000.0 + 30);
 
 
             AppInfo.SyringePump.SetFlowRate(startRate);
@@ -319,12 +319,12 @@ namespace IxtaLin.MethodClasses
                 }
 
                 // A setting edited during the run is picked up here: timeMS is recomputed and
-                // SetParams runs again.
+                // the snap-in's fill pressure range follows the new setpoint.
                 if (paramChanged)
                 {
                     paramChanged = false;
                     timeMS = CalcTime_ms();
-                    SetParams(timeMS / 1000, injPressure);
+                    this.BeginInvoke(new MethodInvoker(() => ((SnpInSyringePump)snapin).SetPresRangeFill(injPressure)));
                 }
 
                 if (AppInfo.PressTrans.ReadPressure(out pressure) == false)
