@@ -36,6 +36,7 @@ namespace IxtaLin.Tests
             method.prerunParams.TimeSec = 150;
             method.sParams.SepTimeSec = 1800;
             method.sParams.NegVoltsDC = 8500;
+            method.sParams.PosVoltsRun[0] = 2010;
             ctrlTaskStage stage = new ctrlTaskStage { methodStep = (int)methodStepsSep.SAMPLE };
             stage.SetParams(FS10K_StagePositions.Tray3B);
             method.Tasks.Add(stage);
@@ -65,6 +66,12 @@ namespace IxtaLin.Tests
             Assert.Equal(FS10K_StagePositions.Tray3B, ((ctrlTaskStage)read.Tasks[0]).Position);
             Assert.Equal((int)methodStepsSep.SAMPLE, read.Tasks[0].methodStep);
             Assert.Equal(8500, ((ctrlTaskSeparation)read.Tasks[1]).Params.NegVoltsDC);
+            // Stored as "2.01" kV and "1.18" min: read back to the nearest volt and second.
+            Assert.Equal(2010, read.sParams.PosVoltsRun[0]);
+            read.sParams.SepTimeSec = 71;
+            Assert.True(read.Write(file));
+            Assert.True(read.Read(file));
+            Assert.Equal(71, read.sParams.SepTimeSec);
         }
 
         [Fact]

@@ -2,7 +2,7 @@
  * Holds the separation voltage, frequency and timing settings for three phases, derives kilovolt
  * values, a DC voltage and a ratio m from them, and writes or reads them as INI keys. Volts are
  * kept as integers and saved as kilovolts with two decimals, so Read multiplies by 1000 and
- * truncates. With UsePulse set, SepTimeSec is computed from the delay and phase times rather than
+ * rounds. With UsePulse set, SepTimeSec is computed from the delay and phase times rather than
  * the stored value. Per-phase arrays are indexed 0 to 2, matching phaseCount.
  */
 using System;
@@ -301,12 +301,12 @@ namespace IxtaLin.MethodClasses
 
         public void Read(CIniFile iniFile, string section)
         {
-            // Minutes come back as seconds, truncated, e.g. "1.50" gives 90.
+            // Minutes come back as seconds, rounded, e.g. "1.50" gives 90.
             double min = iniFile.IniReadDouble(section, KeyTimeMin, 0);
-            SepTimeSec = (int)(min * 60);
+            SepTimeSec = (int)Math.Round(min * 60);
             double kv = iniFile.IniReadDouble(section, KeyKVNegDC, 0);
-            // Kilovolts back to volts, truncated toward zero, e.g. 12.5 gives 12500.
-            NegVoltsDC = (int)(kv*1000);
+            // Kilovolts back to volts, rounded to the nearest volt, e.g. 12.5 gives 12500.
+            NegVoltsDC = (int)Math.Round(kv*1000);
             // A missing UsePulse key keeps the current value, while the other fields fall back to
             // fixed defaults.
             UsePulse = iniFile.IniReadBool(section, KeyUsePulse,UsePulse);
@@ -328,13 +328,13 @@ namespace IxtaLin.MethodClasses
                 RampPosVSec[i] = iniFile.IniReadInt( section, KeyRampPosVSec+"-"+i, 0);
                 RampNegVSec[i] = iniFile.IniReadInt( section, KeyRampNegVSec+"-"+i, 0);
                 kv = iniFile.IniReadDouble( section, KeyKVPosStart+"-"+i, 0);
-                PosVoltsStart[i] = (int)(kv*1000);
+                PosVoltsStart[i] = (int)Math.Round(kv*1000);
                 kv = iniFile.IniReadDouble( section, KeyKVNegStart+"-"+i, 0);
-                NegVoltsStart[i] = (int)(kv*1000);
+                NegVoltsStart[i] = (int)Math.Round(kv*1000);
                 kv = iniFile.IniReadDouble( section, KeyKVPosRun+"-"+i, 0);
-                PosVoltsRun[i] = (int)(kv*1000);
+                PosVoltsRun[i] = (int)Math.Round(kv*1000);
                 kv = iniFile.IniReadDouble( section, KeyKVNegRun+"-"+i, 0);
-                NegVoltsRun[i] = (int)(kv*1000);
+                NegVoltsRun[i] = (int)Math.Round(kv*1000);
             }
         }
 
