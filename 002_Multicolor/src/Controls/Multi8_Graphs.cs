@@ -153,8 +153,8 @@ namespace Multicolor.Controls
         }
 
         /// <summary>
-        /// Same copy rules as SelectionColors; the current page's colour goes to every plot,
-        /// including all colour series.
+        /// Same copy rules as SelectionColors; the current page's colour goes to every plot while
+        /// there is a single colour series.
         /// </summary>
         public Color[] LineColors
         {
@@ -231,7 +231,7 @@ namespace Multicolor.Controls
         /// <summary>
         /// Clamps to 1..12, so 0 becomes 1 and 20 becomes 12. If the current page would fall
         /// outside the new count, selection moves to the last remaining page: on page index 5,
-        /// setting 3 selects index 2. Graph data is not redrawn here.
+        /// setting 3 selects index 2. When the selection moves, the new page is redrawn.
         /// </summary>
         public int Pages
         {
@@ -244,7 +244,8 @@ namespace Multicolor.Controls
                 if (value != _Pages)
                 {
                     if (value <= _CurPgIdx) {
-                        SetCurrentPage(value - 1); }
+                        SetCurrentPage(value - 1);
+                        ShowPage(value - 1); }
 
                     SetPages(value);
                 }
@@ -259,9 +260,9 @@ namespace Multicolor.Controls
         public bool GraphNameVisible { get { return _GraphNameVisible; } set { SetGraphCaption(value); } }
         /// <summary>
         /// Remaps slots to controls and reapplies the current page's captions and colours; stored
-        /// data is not redrawn.
+        /// data of the current page is redrawn.
         /// </summary>
-        public bool OrientateLR { get { return _OrientateLR; } set { _OrientateLR = value; SetOrientation(value); } }
+        public bool OrientateLR { get { return _OrientateLR; } set { _OrientateLR = value; SetOrientation(value); ShowPage(_CurPgIdx); } }
         public int ColorCount { get { return colorCount; } }
 
         #endregion
@@ -671,11 +672,12 @@ namespace Multicolor.Controls
         }
 
         /// <summary>
-        /// Every plot of every graph gets the same colour, including each colour series, so
-        /// per-series colours from SetNumColors are replaced on each page change.
+        /// Every plot of every graph gets the same colour while there is a single colour series;
+        /// with several series the per-series colours from SetNumColors are kept.
         /// </summary>
         private void SetLineColor(Color LnClr)
         {
+            if (colorCount > 1) return;
             for (int i = 0; i < _Graphs.Length; i++)
             {
                 for (int j = 0; j < _Graphs[i].Plots.Count; ++j)
