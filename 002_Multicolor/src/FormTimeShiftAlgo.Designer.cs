@@ -95,7 +95,7 @@ namespace Multicolor
             this.numSlope.Minimum = new decimal(new int[] { 1, 0, 0, -2147483648 });
             this.numSlope.Name = "numSlope";
             this.numSlope.Size = new System.Drawing.Size(91, 20);
-            this.numSlope.TabIndex = 5;
+            this.numSlope.TabIndex = 6;
             this.numSlope.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numSlope.Value = new decimal(new int[] { 1, 0, 0, 262144 });
             // 
@@ -104,7 +104,7 @@ namespace Multicolor
             this.labSlope.Location = new System.Drawing.Point(31, 125);
             this.labSlope.Name = "labSlope";
             this.labSlope.Size = new System.Drawing.Size(98, 18);
-            this.labSlope.TabIndex = 6;
+            this.labSlope.TabIndex = 5;
             this.labSlope.Text = "&Slope";
             this.labSlope.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
