@@ -88,6 +88,7 @@ namespace Multicolor
                 }
                 result = true;
             }
+            f.Dispose();
             return result;
         }
 
