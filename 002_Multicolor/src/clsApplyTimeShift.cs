@@ -33,7 +33,8 @@ namespace Multicolor
 
         /// <summary>
         /// Length of the previous averaged result; a later shifted result is never shorter than
-        /// this, and it starts at 100 so the first shifted call returns at least 100 points.
+        /// this unless it has fewer rows, and it starts at 100 so the first shifted call returns
+        /// at least 100 points.
         /// </summary>
         private int prevLastPt = 100;
         /// <summary>
@@ -213,9 +214,9 @@ namespace Multicolor
                         tsDelayPoints = 300;
 
                     // The result length is the larger of rows minus dropped rows and prevLastPt,
-                    // for example 800 when prevLastPt is at most 800.
+                    // capped at the row count; for example 800 when prevLastPt is at most 800.
                     if ((cubeLength - tsDelayPoints) < prevLastPt)
-                        cubeLength = prevLastPt;
+                        cubeLength = Math.Min(prevLastPt, sliceCount);
                     else
                         cubeLength = cubeLength - tsDelayPoints; 
                 }
