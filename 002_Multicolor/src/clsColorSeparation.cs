@@ -236,6 +236,11 @@ namespace Multicolor
                 {
                     MessageBox.Show(ex.ToString(), "Error debug output");
                 }
+                finally
+                {
+                    if (SW != null)
+                        SW.Dispose();
+                }
             }
         }
 
@@ -507,7 +512,7 @@ namespace Multicolor
                                     // the row's sum is kept. It stops after dex steps or when the
                                     // source value is no longer positive.
                                     int toIndex = hiFound - 1;
-                                    for (int jj = hiFound, kk = 0; ((kk < dex) && (data[dye][jj] > 0)); ++kk)
+                                    for (int jj = hiFound, kk = 0; ((kk < dex) && (jj < data[dye].Length) && (data[dye][jj] > 0)); ++kk)
                                     {
                                         double toStuff = data[dye][toIndex] - noise;
                                         double delta = Math.Min(data[dye][jj] - noise, -toStuff);
@@ -522,7 +527,7 @@ namespace Multicolor
                                     // Mirror of the forward case, taking from loFound downward and
                                     // filling from loFound + 1 upward.
                                     int toIndex = loFound + 1;
-                                    for (int jj = loFound, kk = 0; ((kk < dex) && (data[dye][jj] > 0)); ++kk)
+                                    for (int jj = loFound, kk = 0; ((kk < dex) && (jj >= 0) && (data[dye][jj] > 0)); ++kk)
                                     {
                                         double toStuff = data[dye][toIndex] - noise;
                                         double delta = Math.Min(data[dye][jj] - noise, -toStuff);
