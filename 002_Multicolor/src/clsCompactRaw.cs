@@ -53,7 +53,7 @@ namespace Multicolor
             try
             {
                 // FileMode.Open makes a missing file throw, which is caught and returns false.
-                using (FileStream fs = new FileStream(path, FileMode.Open))
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     // Data is replaced before any bytes are read, so a failed read still leaves a
                     // new, partly filled object.
@@ -98,10 +98,11 @@ namespace Multicolor
 
                                 for (int jj = 0; jj < data.ImageHeight; ++jj)
                                 {
-                                    // If the file ends early, the remaining samples stay 0 and the
-                                    // read still reports success.
+                                    // If the file ends early, the read reports failure.
                                     if (fs.Read(rd, 0, 2) == 2)
                                         data.Slices[kk][ii][jj] = BitConverter.ToUInt16(rd, 0);
+                                    else
+                                        throw new EndOfStreamException("Slice data is shorter than the header describes.");
                                 }
                             }
                         }
