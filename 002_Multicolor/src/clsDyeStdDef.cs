@@ -52,12 +52,14 @@ namespace Multicolor
                 // XmlSerializer maps the public fields and read-write properties of DyeStdData and
                 // its structs to XML elements.
                 System.Xml.Serialization.XmlSerializer serializer = new XmlSerializer(typeof(DyeStdData));
-                System.Xml.XmlReader reader = XmlReader.Create(path);
-                object obj = serializer.Deserialize(reader);
-                // The 'as' cast leaves data null rather than throwing if the result is not a
-                // DyeStdData.
-                data = obj as DyeStdData;
-                reader.Close();
+                using (System.Xml.XmlReader reader = XmlReader.Create(path))
+                {
+                    object obj = serializer.Deserialize(reader);
+                    // The 'as' cast leaves data null rather than throwing if the result is not a
+                    // DyeStdData.
+                    data = obj as DyeStdData;
+                    reader.Close();
+                }
 
                 success = true;
             }
