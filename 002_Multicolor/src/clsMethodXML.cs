@@ -29,6 +29,8 @@ namespace Multicolor
         public string buildMethodXML(string fName)
         {
             StreamReader sr = new StreamReader(fName);
+            try
+            {
             StringBuilder xml = new StringBuilder();
             xml.Append("<?xml version=\"1.0\"?><Method>");
             string str = "";
@@ -54,16 +56,21 @@ namespace Multicolor
                     string []tmp = str.Split(new char[] { '=' });
                     name = tmp[0];
                     val = tmp[1];
-                    xml.Append("<" + name + ">" + val + "</" + name + ">");
+                    xml.Append("<" + name + ">" + System.Security.SecurityElement.Escape(val) + "</" + name + ">");
                 }
             }
             if (lastSection.Length != 0)
+            {
                 xml.Append("</" + lastSection + ">");
+            }
             xml.Append("</Method>");
 
-            sr.Close();
-
             return xml.ToString();
+            }
+            finally
+            {
+                sr.Close();
+            }
         }
     }
 }
