@@ -180,6 +180,7 @@ namespace Multicolor
                   }
                }
                oneframe = null;
+               result = true;
             }
             fileRaw = null;
             data_3d = null;
@@ -279,6 +280,7 @@ namespace Multicolor
                   }
                }
                oneframe = null;
+               result = true;
             }
             fileRaw = null;
             data_3d = null;
