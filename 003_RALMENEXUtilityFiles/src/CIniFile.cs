@@ -58,7 +58,8 @@ namespace RALMENEX.Utility.Files
         {
             try
             {
-                WritePrivateProfileString(Section, Key, Value, this._Path);
+                if ((WritePrivateProfileString(Section, Key, Value, this._Path) & 0xFFFFFFFFL) == 0)
+                    UtilityLog.ErrorLog.WriteLog(cName, "IniWriteValue: write failed for " + this._Path);
             }
             catch(Exception ex)
             {
