@@ -572,8 +572,8 @@ namespace IxtaLin
                     if (!this.btnSetHV.Enabled)
                     {
                         int PosV, NegV;
-                        PosV = (int)(((double)numPosHKV.Value) * 1000.0);
-                        NegV = (int)(((double)numNegHKV.Value) * 1000.0);
+                        PosV = (int)Math.Round(((double)numPosHKV.Value) * 1000.0);
+                        NegV = (int)Math.Round(((double)numNegHKV.Value) * 1000.0);
 
                         AppInfo.HvSupply.SetVoltage(PosV, NegV);
 
