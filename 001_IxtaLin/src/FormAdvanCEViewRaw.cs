@@ -847,7 +847,7 @@ namespace IxtaLin
                     int index = i * 12;
                     // Page i is named by the first character of wells[i × 12]. When that well is
                     // missing, the name stays null.
-                    if (wells.Count > index && wells[index].Length > 0)
+                    if (wells.Count > index && wells[index].Trim().Length > 0)
                     {
                         string line = wells[index].Trim().Substring(0, 1);
                         array[i] = line;
