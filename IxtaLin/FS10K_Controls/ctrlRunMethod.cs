@@ -153,7 +153,7 @@ namespace IxtaLin.FS10K_Controls
 		{
 			InitializeComponent();
 			
-			//B316:  Null method when done.
+			// Null method when done.
 			method = null;
 		}
         #endregion
@@ -243,7 +243,7 @@ namespace IxtaLin.FS10K_Controls
                     // RunInfo.
                     RunInfo.Clear();
 
-					//B237:  Proceed only if method is valid.
+					// Proceed only if method is valid.
 					if( mthd.MethodType != methodTypes.NONE )
 					{
 						// Advanced, utility and path-less methods get no results folder.
@@ -257,7 +257,7 @@ namespace IxtaLin.FS10K_Controls
 						}
 						else
 						{
-							//C316B:  Set each RunInfo value from method specifics.
+							// Set each RunInfo value from method specifics.
 							RunInfo.RunPath = mthd.RunPath;
 							RunInfo.RunFolderPref = mthd.RunFolder;
 							RunInfo.RunNotes = mthd.RunNotes;
@@ -276,7 +276,7 @@ namespace IxtaLin.FS10K_Controls
                                 RunInfo.Intercept = mthd.Intercept;
                             }
 
-							//C316B:  Datapath is path + folder, depending on user wishes.
+							// Datapath is path + folder, depending on user wishes.
 							string suffix = DateTime.Now.ToString( "HH-mm-ss" );
 							if( mthd.RunFolder.Trim().Length > 0 )
 							{
@@ -292,7 +292,7 @@ namespace IxtaLin.FS10K_Controls
 								copyPath = Path.Combine( mthd.CopyPath, now.ToString( "yyyy MM dd" ) + Path.DirectorySeparatorChar.ToString() + suffix );
 							}
                             
-							//C400:  Datapath name can't exceed MaxPath + NUL.
+							// Datapath name can't exceed MaxPath + NUL.
 							if( RunInfo.Datapath.Length + 1 > MaxPath )
 							{
 								errorMsg = "Path too long!";
@@ -308,7 +308,7 @@ namespace IxtaLin.FS10K_Controls
                             clsConfigReport.Instance.UseCalFile = mthd.UseCalFile;
                             clsConfigReport.Instance.PathCalFile = mthd.PathCalFile;
 
-							//C318:  Generate results file - include tray name if requested.
+							// Generate results file - include tray name if requested.
 							if( C_Config.bRsltsFileTrayName )
 							{
 								suffix = mthd.TrayName.Replace( "\\", "_" ).Trim();
@@ -329,7 +329,7 @@ namespace IxtaLin.FS10K_Controls
 							// DataName is used as a stem: later code appends raw or db3 directly
 							// to it to form the results file name.
 							RunInfo.DataName = RALMENEX.Utility.General.GetFileFromDateTime( now, RunInfo.Datapath + Path.DirectorySeparatorChar.ToString() + suffix, "", "" );
-							//C400:  Datapath name can't exceed MaxPath + NUL.
+							// Datapath name can't exceed MaxPath + NUL.
 							if( RunInfo.DataName.Length + 8 > MaxFileName )
 							{
 								errorMsg = "File name too long!";
@@ -550,7 +550,7 @@ namespace IxtaLin.FS10K_Controls
 				}
 			}
 
-			//C417:  Method time only changes at index 0.
+			// Method time only changes at index 0.
 			if( taskIdx == 0 )
 			{
 				methodSecTot = secActual;
@@ -726,7 +726,7 @@ namespace IxtaLin.FS10K_Controls
 				string zipName = "";
 				if( !runTask.IsAlive )
 				{
-					//C102:  A task is allocated, but the thread is done.
+					// A task is allocated, but the thread is done.
 					if( task != null )
 					{
 						// Copies values changed at run time back into the method before the task
@@ -745,7 +745,7 @@ namespace IxtaLin.FS10K_Controls
 								C_Config.WriteConfiguration();
 							}
 						}
-						//C103A:  Handling some existing unknown errors.
+						// Handling some existing unknown errors.
 						if( (task.ErrorMsg != string.Empty) && (status != TRunStatus.Error ) )
 						{
 							errorMsg = "Run Aborted, " + task.ErrorMsg;
@@ -782,14 +782,14 @@ namespace IxtaLin.FS10K_Controls
 						LoadSnapin();                        
                         #endregion
 
-						//C103:  Continue with the next method task.
+						// Continue with the next method task.
 						runTask = new Thread( runTaskThread );
                         runTask.Priority = ThreadPriority.Highest;
 						runTask.Start();
 					}
 					else
 					{
-						//C300:  Method must be done - stop things and cleanup.
+						// Method must be done - stop things and cleanup.
 						done = true;
 						timerStatUpdate.Stop();
 						ClearSnapin();
@@ -799,7 +799,7 @@ namespace IxtaLin.FS10K_Controls
 						labTimeTask.Text = "00:00";
 						labTimeMethod.Text = "00:00";
 
-						//C316B:  If an error occured, don't save the RAW file -> especially if error is during write!
+						// If an error occured, don't save the RAW file -> especially if error is during write!
 						if( methodPath != string.Empty )
 						{
 							// Saving the method next to the data keeps the values UpdateMethod
@@ -809,7 +809,7 @@ namespace IxtaLin.FS10K_Controls
                             //*** Built in support for analysis software (aka DB)
                             zipName = RunInfo.DataName + "raw";
                             Application.DoEvents();
-							//C400:  Datapath name can't exceed MaxPath + NUL.
+							// Datapath name can't exceed MaxPath + NUL.
 							if( zipName.Length > 1 )
 							{
 								if( File.Exists( zipName ) )
@@ -915,7 +915,7 @@ namespace IxtaLin.FS10K_Controls
 				}
 				else
 				{
-                    //C417:  Update the method time remaining indicators.
+                    // Update the method time remaining indicators.
 					int tNow = task.TimeSec - taskSecTot;
 					if( tNow != 0 )
 					{
@@ -925,7 +925,7 @@ namespace IxtaLin.FS10K_Controls
 					}
 					methodSecRemain = (int)( timeDone - DateTime.Now ).TotalSeconds;
 
-					//C535A:  Leave error with some time left - allows current injection to complete.
+					// Leave error with some time left - allows current injection to complete.
 					if( AppInfo.HvSupply.Enabled && ( methodSecRemain > 10 ) )
 					{
 						errorCheckHV();
