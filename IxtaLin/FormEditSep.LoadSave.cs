@@ -515,7 +515,7 @@ namespace IxtaLin
                 // Water-dip rows are stored as character codes and selected by setting the combo's
                 // text to that letter. The marker and buffer rows below are converted to an index
                 // instead.
-                chrTemp = (char)method.waterDip1Row;
+                chrTemp = method.waterDip1Row;
                 comboRowSel1.Text = chrTemp.ToString();
                 ival = method.waterDip1Count;
                 SafeNumAssign(numDipCount1, (decimal)ival);
@@ -523,7 +523,7 @@ namespace IxtaLin
                 SafeNumAssign(numRinseTime1, (decimal)ival);
 
                 checkMarker1.Checked = method.marker;
-                chrTemp = (char)method.markerRow;
+                chrTemp = method.markerRow;
                 // The marker row's letter becomes a 0-based index: 'C' minus 'A' is 2. A letter
                 // before 'A', or past the end of the list, leaves the current selection in place.
                 rowTemp = chrTemp - 'A';
@@ -554,7 +554,7 @@ namespace IxtaLin
                 {
                     comboTraySel2.SelectedIndex = ival - 1;
                 }
-                chrTemp = (char)method.waterDip2Row;
+                chrTemp = method.waterDip2Row;
                 comboRowSel2.Text = chrTemp.ToString();
                 ival = method.waterDip2Count;
                 SafeNumAssign(numDipCount2, (decimal)ival);
@@ -625,7 +625,7 @@ namespace IxtaLin
                     SafeNumAssign(nuSepFreqRun[i], (decimal)method.sParams.FreqRun[i]);
 
                 }
-                chrTemp = (char)method.bufferRow;
+                chrTemp = method.bufferRow;
                 rowTemp = chrTemp - 'A';
                 if (rowTemp >= 0 && comboSepBufferRow.Items.Count > rowTemp) comboSepBufferRow.SelectedIndex = rowTemp;
                 // Separation time is shown in minutes: 1800 s becomes 30.

@@ -577,7 +577,7 @@ namespace IxtaLin
 
                         AppInfo.HvSupply.SetVoltage(PosV, NegV);
 
-                        currentShape = (int)comboHVWave.SelectedIndex;
+                        currentShape = comboHVWave.SelectedIndex;
 
                         // Shapes whose index is above DC get a shape and frequency sent. DC and
                         // any shape listed before it only get a frequency of 0, and their shape is

@@ -187,7 +187,7 @@ namespace IxtaLin.MethodClasses
 		/// Copy constructor
 		/// </summary>
 		/// <param name="cls"></param>
-		public clsMethodSep(clsMethodSep cls) : base((clsMethod)cls)
+		public clsMethodSep(clsMethodSep cls) : base(cls)
 		{
 			// GEL prime and condition
 			this.gelPrime = cls.gelPrime;

@@ -275,7 +275,7 @@ namespace IxtaLin.MethodClasses
                         throw new Exception("High voltage connection error.");
                     }
 
-                    this.timeRunningMS = (int)((TimeSpan)(DateTime.Now - this.start)).TotalMilliseconds;
+                    this.timeRunningMS = (int)(DateTime.Now - this.start).TotalMilliseconds;
 
                     if (this.paramChanged)
                     {
@@ -340,7 +340,7 @@ namespace IxtaLin.MethodClasses
                 {
                     // On cancel, timeMS is shortened to the time actually run: cancelling at 42 s
                     // gives 42000.
-                    this.timeMS = (int)((TimeSpan)(DateTime.Now - this.start)).TotalMilliseconds;
+                    this.timeMS = (int)(DateTime.Now - this.start).TotalMilliseconds;
                 }
 
             }
@@ -408,7 +408,7 @@ namespace IxtaLin.MethodClasses
             while (AppInfo.SyringePump.GetStatus() == ClassLib_HW.KloehnStatus.Moving)
             {
                 Thread.Sleep(100);
-                this.timeRunningMS = (int)((TimeSpan)(DateTime.Now - this.start)).TotalMilliseconds;
+                this.timeRunningMS = (int)(DateTime.Now - this.start).TotalMilliseconds;
                 double pressLast;
                 AppInfo.PressTrans.ReadPressure(out pressLast);
             }

@@ -844,7 +844,7 @@ namespace IxtaLin.MethodClasses
             // The first frame deadline is one frame period after InitTDIBuffer finished, not after
             // this point, so slow file setup shortens the first wait.
             frameStart = datacollectionTime.AddMilliseconds(frameTime_ms);
-            while (!flagCancel && endTime > (DateTime)System.DateTime.Now)
+            while (!flagCancel && endTime > System.DateTime.Now)
             {
                 // dur is the time since the previous pass started. A pass more than 500 ms over
                 // the frame period is logged as a frame time error: with 1000 ms frames, a 1620 ms
@@ -955,7 +955,7 @@ namespace IxtaLin.MethodClasses
 
             location = 13;
             // On cancel, timeMS is cut to the time actually run.
-            if (flagCancel) timeMS = (int)(timeRunningMS);
+            if (flagCancel) timeMS = timeRunningMS;
 
             location = 14;
             clsCameraConnect.Instance.Camera.StopExposure();
@@ -1007,7 +1007,7 @@ namespace IxtaLin.MethodClasses
             Dstep1 = sParams.DelayPulseSec + sParams.FRampStartSec[0];
             // duration is the second at which the current cycle ends: D plus one full cycle for
             // each completed iteration plus this one.
-            int duration = ((int)sParams.DelayPulseSec + ((sParams.PhaseTimeSec[0] + sParams.PhaseTimeSec[1]) * (iterationIdx + 1)));
+            int duration = (sParams.DelayPulseSec + ((sParams.PhaseTimeSec[0] + sParams.PhaseTimeSec[1]) * (iterationIdx + 1)));
 
             // At the end of phase 1 the cycle count rises. The run returns to phase 0 while
             // iterations remain and otherwise moves to phase 2, which no branch leaves.
