@@ -1022,13 +1022,13 @@ namespace IxtaLin.MethodClasses
                     phaseIdx = 2;
                 }
                 iterationIdx += 1;
-                SetShapethod();
+                SetPhaseShape();
             }
             else if (phaseIdx < 1 && dur >= sParams.DelayPulseSec + sParams.PhaseTimeSec[0] + ((sParams.PhaseTimeSec[0] + sParams.PhaseTimeSec[1]) * iterationIdx))
             {
                 // Phase 0 ends PhaseTimeSec[0] after the start of the current cycle.
                 phaseIdx = 1;
-                SetShapethod();
+                SetPhaseShape();
             }
 
             // The duty cycle follows the phase only when all pulse settings are shown, and it is
@@ -1097,7 +1097,7 @@ namespace IxtaLin.MethodClasses
         /// Applies the current phase's stored shape index; if SetShape throws for it, Triangle is
         /// applied instead.
         /// </summary>
-        private void SetShapethod()
+        private void SetPhaseShape()
         {
             try
             {
