@@ -490,16 +490,9 @@ namespace IxtaLin.MethodClasses
 		}
 
 		/// <summary>
-		/// Does not dispose the owned tasks, since controls must be disposed on the thread that
-		/// created them; call Cleanup explicitly to release them.
-		/// </summary>
-		~clsMethod()
-		{
-		}
-
-		/// <summary>
 		/// Null entries and tasks already disposed are skipped; the list is then emptied, so a
-		/// second call finds nothing to do.
+		/// second call finds nothing to do. Nothing calls it at finalization, since controls must be
+		/// disposed on the thread that created them.
 		/// </summary>
 		public void Cleanup()
 		{
