@@ -57,7 +57,7 @@ namespace Multicolor.Controls
         /// </summary>
         private Range _DefaultRange = new Range(TimeSpan.FromMinutes(0).TotalSeconds, TimeSpan.FromMinutes(60).TotalSeconds);
         /// <summary>
-        /// Point capacity given to each plot by InitializeView and SetHistoryCapacity.
+        /// Point capacity given to each plot by InitializeView, SetNumColors and SetHistoryCapacity.
         /// </summary>
         private int _HistCapacity = 7200;
         /// <summary>
@@ -481,6 +481,7 @@ namespace Multicolor.Controls
                 ScatterPlot sp = new ScatterPlot(xAxis1, yAxis1);
                 sp.LineColor = colors[j];
                 sp.LineColorPrecedence = ColorPrecedence.UserColor;
+                sp.HistoryCapacity = _HistCapacity;
                 _graphSingle.Plots.Add(sp);
             }
 
@@ -499,6 +500,7 @@ namespace Multicolor.Controls
                     {
                         ScatterPlot sp = new ScatterPlot(xAxes[i], yAxes[i]);
                         sp.LineColor = colors[j];
+                        sp.HistoryCapacity = _HistCapacity;
                         _Graphs[i].Plots.Add(sp);
                     }
                 }
@@ -693,7 +695,8 @@ namespace Multicolor.Controls
         }
 
         /// <summary>
-        /// Applies only to plots that exist now; plots added later are unaffected.
+        /// Applies to the plots that exist now; plots that SetNumColors adds later take
+        /// _HistCapacity.
         /// </summary>
         private void SetHistoryCapacity(int HistCap)
         {
