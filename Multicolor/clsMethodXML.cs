@@ -1,8 +1,9 @@
 /*
  * Converts a sectioned name=value text file into a single XML string under a Method root. Each
  * [Section] line opens an element named after the section and closes the previous section. Every
- * other line becomes a child element whose tag is the text before the first '=' and whose content
- * is the text after it, up to any second '='.
+ * other line holding an '=' becomes a child element whose tag is the text before the first '=' and
+ * whose content is the text after it, up to any second '='; lines without one, such as blank
+ * lines, are skipped.
  */
 using System;
 using System.Text;
@@ -47,12 +48,11 @@ namespace Multicolor
                     lastSection = str.Replace("[", "").Replace("]", "");
                     xml.Append("<" + lastSection + ">");
                 }
-                else
+                else if (str.Contains("="))
                 {
                     string name = "";
                     string val = "";
-                    // Every non-header line is expected to contain '='. Names and values are used
-                    // exactly as read, without trimming.
+                    // Names and values are used exactly as read, without trimming.
                     string []tmp = str.Split(new char[] { '=' });
                     name = tmp[0];
                     val = tmp[1];

@@ -117,7 +117,7 @@ namespace IxtaLin.Tests
         public void MethodFileBecomesXml()
         {
             string path = Temp("mthd");
-            File.WriteAllText(path, "[Summary]\r\nName=Fragment run\r\nCaps=12\r\n[Separation]\r\nVoltage=15=kV\r\n");
+            File.WriteAllText(path, "[Summary]\r\nName=Fragment run\r\nCaps=12\r\n\r\n[Separation]\r\nVoltage=15=kV\r\n");
             string xml = clsMethodXML.Instance.buildMethodXML(path);
             Assert.Equal("<?xml version=\"1.0\"?><Method><Summary><Name>Fragment run</Name><Caps>12</Caps></Summary>" +
                          "<Separation><Voltage>15</Voltage></Separation></Method>", xml);
