@@ -420,7 +420,7 @@ namespace IxtaLin
             wells.Clear();
             bool ret = false;
             // View settings are reloaded from config on every open. Filter and baseline are
-            // disabled while the crosstalk option is checked.
+            // disabled, and not applied, while the crosstalk option is checked.
             C_Config.ReadFileViewInfo();
             filterMenuItem.Checked = C_Config.fvFilter;
             baselineMenuItem.Checked = C_Config.fvBaseline;
@@ -892,8 +892,8 @@ namespace IxtaLin
 
         /// <summary>
         /// Every capillary is processed from a fresh copy of its raw list, so toggling settings
-        /// never compounds earlier filtering. When filtering is on, spikes are removed first and
-        /// then the selected filter runs with its parameters from config.
+        /// never compounds earlier filtering. When filtering is on and crosstalk off, spikes are
+        /// removed first and then the selected filter runs with its parameters from config.
         /// </summary>
         private void FilterData()
         {
@@ -902,7 +902,7 @@ namespace IxtaLin
             {
                 double[] array = pLists[i].ToArray();
                 double[] filteredArray = null;
-                if (filterMenuItem.Checked)
+                if (filterMenuItem.Checked && !xTalkMenuItem.Checked)
                 {
                     Spikes.RemoveSpikes(ref array);
                     switch (currFilter)
@@ -963,7 +963,7 @@ namespace IxtaLin
                 // Baseline correction comes after filtering. The two window sizes scale with trace
                 // length: 1000 samples give 51 and 21 points. A copy is passed as input, and array
                 // receives the corrected result.
-                if (baselineMenuItem.Checked)
+                if (baselineMenuItem.Checked && !xTalkMenuItem.Checked)
                 {
                     filteredArray = array.ToArray();
                     int numPts = 1 + filteredArray.Length / 20;
@@ -1253,8 +1253,9 @@ namespace IxtaLin
         }
 
         /// <summary>
-        /// The filter and baseline items are disabled while this option is checked, the same rule
-        /// ReadRawFile applies on load. The flag is saved and the data replotted.
+        /// The filter and baseline items are disabled, and FilterData skips them, while this option
+        /// is checked, the same rule ReadRawFile applies on load. The flag is saved and the data
+        /// replotted.
         /// </summary>
         private void xTalkMenuItem_Click(object sender, EventArgs e)
         {

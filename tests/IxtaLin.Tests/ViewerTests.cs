@@ -234,6 +234,7 @@ namespace IxtaLin.Tests
 
                 Click(viewer, "xTalkMenuItem");
                 Assert.False(Field<ToolStripMenuItem>(viewer, "filterMenuItem").Enabled || Field<ToolStripMenuItem>(viewer, "baselineMenuItem").Enabled);
+                Assert.Equal(Enumerable.Range(0, Frames).Select(f => Noisy(0, f)), Plotted(viewer));
                 Assert.True(C_Config.ReadFileViewInfo() && C_Config.fvXTalk);
             }
         }
