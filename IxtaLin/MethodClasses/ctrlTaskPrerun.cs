@@ -346,9 +346,10 @@ namespace IxtaLin.MethodClasses
             }
             catch (Exception x)
             {
-                // The error is logged and swallowed, so Run does not throw; status still ends as
-                // Complete.
+                // The error is logged and kept in errorMsg, so Run does not throw; status still
+                // ends as Complete, and the run tells the error by errorMsg.
                 ClassLib_Utilities.clsLog.ErrorLog("Exception", "Task [" + this.taskName + "] " + x.Message);
+                this.errorMsg = x.Message;
             }
             finally
             {

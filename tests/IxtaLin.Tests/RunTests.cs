@@ -160,7 +160,7 @@ namespace IxtaLin.Tests
         }
 
         [Fact]
-        public void SupplyNotFollowingSetPointEndsRunInError()
+        public void SupplyOrBoardFaultEndsRunInError()
         {
             Setup();
             HVSupply supply = AppInfo.HvSupply;
@@ -171,6 +171,18 @@ namespace IxtaLin.Tests
             Assert.Equal(TRunStatus.Error, run.Status);
             Assert.Equal("Run Aborted, HV Power Supply", run.ErrorMsg);
             Assert.False(supply.Enabled);
+
+            // The high voltage board not connected: the prerun fails, and the run ends there.
+            C_Config._SimIO = false;
+            Setup();
+            C_Config._SimIO = true;
+            bool separated = false;
+
+            run = Run(ShortMethod(1, 2), r => separated |= ctrlRunMethod.Task is ctrlTaskSeparation);
+
+            Assert.Equal(TRunStatus.Error, run.Status);
+            Assert.Equal("Run Aborted, High voltage connection error.", run.ErrorMsg);
+            Assert.False(separated);
         }
 
         [Fact]
