@@ -484,9 +484,11 @@ namespace IxtaLin
             {
                 // Disables the form for the duration of the move. The tick then skips all UI and
                 // hardware control work until the stage status leaves BUSY and the tick re-enables
-                // the form. A move that does not start leaves the form enabled.
+                // the form. The move counts as BUSY from here, so a move over before the next tick
+                // still re-enables it. A move that does not start leaves the form enabled.
                 this.Enabled = false;
                 this.Enabled = !AppInfo.Stage.SetPosition(pos);
+                if (!this.Enabled) prevstageStat = ClassLib_HW.TStageStatus.BUSY;
             }
 
             //Re-enable the timer
@@ -825,7 +827,7 @@ namespace IxtaLin
                         labInd_VentValve.BackColor = colorOFF;
                     }
 
-                    if (AppInfo.LED1.LedStat == TLEDStat.OFF)
+                    if ((AppInfo.LED1 == null) || (AppInfo.LED1.LedStat == TLEDStat.OFF))
                     {
                         labInd_LED.BackColor = colorON;
                     }
@@ -883,8 +885,10 @@ namespace IxtaLin
             catch (Exception TempErr)
             {
                 // Any exception from a device call ends the rest of this tick and is reported in a
-                // message box.
+                // message box. The timer waits while the box is open, so no tick runs inside it.
+                timer1.Enabled = false;
                 MessageBox.Show(TempErr.ToString());
+                timer1.Enabled = true;
 
             }
             finally

@@ -9,8 +9,8 @@ namespace ClassLib_HW
 {
     public class Stage
     {
-        // Longer than the hardware test's 500 ms poll, which re-enables its screen once it has
-        // seen the stage busy and then ready again.
+        // Longer than the hardware test's 500 ms poll, so its screen shows the stage busy before
+        // it is ready again.
         private const int MoveMs = 1000;
         private DateTime readyAt = DateTime.MinValue;
         private int holdingTray;

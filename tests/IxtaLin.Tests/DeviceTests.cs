@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using ClassLib_HW.Camera;
 using IxtaLin.MethodClasses;
 using RALMENEX.Utility.Files;
@@ -86,6 +87,35 @@ namespace IxtaLin.Tests
             {
                 control.Running = false;
                 thread.Join(2000);
+            }
+        }
+
+        /// <summary>
+        /// The hardware test screen is disabled while the stage moves, and comes back when the move
+        /// is over, also when it ends before the screen's timer first sees it.
+        /// </summary>
+        [Fact]
+        public void HardwareTestScreenComesBackAfterStageMove()
+        {
+            CreateSimulatedDevices();
+            ClassLib_Utilities.CurrentUser.Set("admin", "Administrator", 4);
+            using (FormHardwareTest form = new FormHardwareTest())
+            {
+                form.Show();
+                Application.DoEvents();
+                ((ListBox)form.Controls.Find("listBoxStage", true)[0]).SelectedIndex = 2;
+                ((Button)form.Controls.Find("_StageMoveButton", true)[0]).PerformClick();
+                Assert.False(form.Enabled);
+
+                Thread.Sleep(1500);
+                DateTime end = DateTime.Now.AddSeconds(2);
+                while (!form.Enabled && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.True(form.Enabled);
+                Assert.Equal(2, AppInfo.Stage.LastPos);
             }
         }
 
